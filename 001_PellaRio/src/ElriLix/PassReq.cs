@@ -12,7 +12,7 @@ namespace ElriLix
     {
 
         [System.Reflection.Obfuscation(Feature = "renaming")]
-        public enum AccessLevel { None, ZReport, Profile, Admin }
+        public enum AccessLevel { None, User, ZReport, Profile, Admin, SuperAdmin = Admin }
 
         XmlMethods.XmlSettings settings = new XmlMethods.XmlSettings();
         public bool UsePassProtection;

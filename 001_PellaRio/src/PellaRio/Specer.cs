@@ -1636,7 +1636,7 @@ namespace PellaRio
 
                             foreach (DefaultField df in defaultFields)
                             {
-                                if (df.Id == field.eLine_Field)
+                                if (df.Id == field.Id)
                                 {
                                     remove = df;
                                     break;
@@ -1646,7 +1646,7 @@ namespace PellaRio
                             if (remove != null)
                             {
                                 tempList.Remove(remove);
-                                posList.Remove(field.Id);
+                                posList.Remove(field.eLine_Field);
                             }
                         }
                     }

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElriLix;
+using Xunit;
+using XmlMethods;
+
+namespace PellaRio.Tests
+{
+    /// <summary>
+    /// The configuration window as Program opens it, with its handlers called as the designer
+    /// wires them and the device stand-in reading this class's own devices file.
+    /// </summary>
+    public class ConfigFormTests : IDisposable
+    {
+        private readonly string temp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public ConfigFormTests()
+        {
+            StoredFiles.Reset();
+            Directory.CreateDirectory(temp);
+            File.WriteAllLines(Path.Combine(temp, "devices.txt"), new[] {
+                "COM5|TST10000001|Vendor|Model S|1.0|FW 1|3|997|9|120|0|SHOP:1",
+                "COM6|TST10000002|Vendor|Model S|1.0|FW 1|0|1000|2|40|0|CAFE:2" });
+            Environment.SetEnvironmentVariable("CYBETIXFES_DEVICES", Path.Combine(temp, "devices.txt"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(temp, true);
+            StoredFiles.Reset();
+        }
+
+        private static T Get<T>(Config_Form form, string name)
+        {
+            return (T)typeof(Config_Form).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(Config_Form form, string handler)
+        {
+            typeof(Config_Form).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static DigitalSigner.DeviceConfig Device(string serial, ushort port)
+        {
+            return new DigitalSigner.DeviceConfig { iConnectionType = 1, iPort = port, deviceSN = serial };
+        }
+
+        [Fact]
+        public void SaveRefusesATaxNumberOf8CharactersAndStoresOneOf9()
+        {
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            var device = Device("TST10000001", 5);
+            device.AFM_Number = "12345678";
+            form.SigningDevices.Add(device);
+            var answers = new DialogAnswerer(DialogResult.OK);
+            using (answers)
+                Click(form, "Save_Button_Click");
+            Assert.Equal(new[] { "Configuration" }, answers.Captions);
+            Assert.Empty(new XmlSettings().SigningDevices);
+
+            device.AFM_Number = "123456789";
+            Click(form, "Save_Button_Click");
+            Assert.Equal("123456789", new XmlSettings().SigningDevices.Single().AFM_Number);
+        }
+
+        [Fact]
+        public void SaveRefusesAnAdministratorPasswordTypedDifferentlyTwice()
+        {
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            Get<CheckBox>(form, "PassProtect_CheckBox").Checked = true;
+            Get<TextBox>(form, "textBoxAdminPassNew").Text = "4321";
+            Get<TextBox>(form, "textBoxAdminPassRepeat").Text = "4312";
+            var answers = new DialogAnswerer(DialogResult.OK);
+            using (answers)
+                Click(form, "Save_Button_Click");
+            Assert.Single(answers.Captions);
+            Assert.False(new XmlSettings().UsePassProtection);
+            Assert.Equal(string.Empty, new XmlSettings().AdminPass);
+        }
+
+        [Fact]
+        public void SavedOptionsAndADeviceComeBackInANewConfigForm()
+        {
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            Get<TextBox>(form, "CompanyName_TextBox").Text = "Sample Ltd";
+            Get<TextBox>(form, "RetryMaxSecs").Text = "45";
+            Get<ComboBox>(form, "langComboBox").SelectedItem = "Ελληνικά";
+            form.SigningDevices.Add(Device("TST10000001", 5));
+            Click(form, "Save_Button_Click");
+
+            Config_Form again;
+            // The new window selects the first listed device and reads it: its licence dialog is
+            // cancelled.
+            using (new DialogAnswerer(DialogResult.Cancel))
+                again = new Config_Form(PassReq.AccessLevel.Admin);
+            Assert.Equal("Sample Ltd", Get<TextBox>(again, "CompanyName_TextBox").Text);
+            Assert.Equal("45", Get<TextBox>(again, "RetryMaxSecs").Text);
+            Assert.Equal("Ελληνικά", Get<ComboBox>(again, "langComboBox").SelectedItem);
+            Assert.Equal(new object[] { "TST10000001 @ COM5 (NOT ACTIVATED)" }, Get<ListBox>(again, "DeviceList_ListBox").Items.Cast<object>());
+        }
+
+        [Fact]
+        public void ScanMergesFoundDevicesAndKeepsTheStoredLicenceKey()
+        {
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            var known = Device("TST10000001", 5);
+            known.deviceLicenseKey = "KEY-OF-001";
+            form.SigningDevices.AddRange(new[] { known, Device("TST10000009", 9) });
+            Click(form, "Scan_Button_Click");
+            Assert.Equal(new[] { "TST10000001", "TST10000002" }, form.SigningDevices.Select(d => d.deviceSN));
+            Assert.Equal(new[] { "KEY-OF-001", "" }, form.SigningDevices.Select(d => d.deviceLicenseKey));
+            Assert.Equal(2, Get<ListBox>(form, "DeviceList_ListBox").Items.Count);
+        }
+
+        [Fact]
+        public void DeletingRemovesTheDeviceFromTheSavedList()
+        {
+            new XmlSettings().SigningDevices = new List<DigitalSigner.DeviceConfig> { Device("TST10000001", 5), Device("TST10000002", 6) };
+            Config_Form form;
+            // The window selects the first device and reads it, whose licence dialog is cancelled;
+            // the delete is confirmed.
+            var answers = new DialogAnswerer(DialogResult.Cancel, DialogResult.Yes);
+            using (answers)
+            {
+                form = new Config_Form(PassReq.AccessLevel.Admin);
+                Click(form, "DeleteDevice_Button_Click");
+            }
+            Assert.Equal(new[] { "Device Licence", "eSignex" }, answers.Captions);
+            Click(form, "Save_Button_Click");
+            Assert.Equal(new[] { "TST10000002" }, new XmlSettings().SigningDevices.Select(d => d.deviceSN));
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PellaRio.Tests
+{
+    /// <summary>
+    /// The spec editor as `PellaRio.exe -e` starts it, on a DocConfigs folder written in a temporary
+    /// working directory. Eline 1 of profile 0 holds fields 1, 5, 4, 2 at positions 1 to 4, the
+    /// document type id at position 2.
+    /// </summary>
+    public class SpecerTests : IDisposable
+    {
+        private readonly string oldDir = Directory.GetCurrentDirectory();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private Specer specer;
+        private DialogAnswerer answers;
+
+        public SpecerTests()
+        {
+            StoredFiles.Reset();
+            Directory.CreateDirectory(Path.Combine(dir, "DocConfigs"));
+            Directory.SetCurrentDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            answers?.Dispose();
+            if (specer != null && !specer.IsDisposed)
+                using (new DialogAnswerer(DialogResult.No))
+                    specer.Close();
+            specer?.Dispose();
+            Directory.SetCurrentDirectory(oldDir);
+            Directory.Delete(dir, true);
+            StoredFiles.Reset();
+        }
+
+        private string Config(string name) => Path.Combine(dir, "DocConfigs", name);
+
+        private Specer Start(int lines = 1, string start = "", string end = "", int delims = 3, bool docTypes = true, DialogAnswerer answerer = null)
+        {
+            if (docTypes)
+                File.WriteAllText(Config("DocTypes.xml"), "<DocTypes><DocType id='1' name='Invoice' shortname='INV' keyword='INVOICE' detail='' />" +
+                    "<DocType id='2' name='Receipt' shortname='REC' keyword='RECEIPT' detail='' /><DocType id='3' name='Credit Note' shortname='CRN' keyword='CREDIT' detail='' /></DocTypes>");
+            File.WriteAllText(Config("Fields_Default_All.xml"), @"<DefaultFields>
+                <Field id='1' name='Tax Number' datatype='1' length='12' min_length='9' pattern='' validation='' default_value='' />
+                <Field id='2' name='Number' datatype='1' length='10' min_length='1' pattern='' validation='' default_value='' />
+                <Field id='3' name='Date' datatype='3' length='10' min_length='8' pattern='' validation='' default_value='' />
+                <Field id='4' name='Total' datatype='2' length='10' min_length='1' pattern='' validation='' default_value='' />
+                <Field id='5' name='Type' datatype='1' length='3' min_length='1' pattern='' validation='' default_value='' />
+                <Field id='6' name='Note' datatype='1' length='20' min_length='0' pattern='' validation='' default_value='' /></DefaultFields>");
+            File.WriteAllText(Config("Doc_Specs.xml"), "<DocProfiles><DocProfile id='0' name='Default' proc_doctype='1'>" +
+                $"<ELineSpec id='1' start_key='{start}' end_key='{end}' eline_delim=';' delim_occurs='{delims}' doctype_field='2' doctypes_attrib='1' remove_eline='0' eline_lines='{lines}'>" +
+                "<Field id='1' eline_field='1' pattern='' /><Field id='5' eline_field='2' pattern='' /><Field id='4' eline_field='3' pattern='' /><Field id='2' eline_field='4' pattern='' /></ELineSpec>" +
+                "<DocSpec id='1' doctype_field='5' doctypes_attrib='2'><Field id='1' x='1' y='1' tag='Invoice' length='9' pattern='' /><Field id='5' x='0' y='0' tag='' length='0' pattern='' /></DocSpec>" +
+                "</DocProfile></DocProfiles>");
+            answers = answerer ?? new DialogAnswerer(Array.Empty<DialogResult>());
+            specer = new Specer(true);
+            specer.Show();
+            Application.DoEvents();
+            return specer;
+        }
+
+        private T Get<T>(string name) => (T)typeof(Specer).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(specer);
+
+        private object Call(string name, params object[] args) =>
+            typeof(Specer).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(specer, args);
+
+        private void Click(string handler) => Call(handler, specer, EventArgs.Empty);
+
+        /// <summary>Opens a sample document the way the toolbar's reload button does.</summary>
+        private void Load(string text)
+        {
+            File.WriteAllText(specer.CurrentFile = Path.Combine(dir, "sample.txt"), text);
+            Click("toolStripButton1_Click");
+        }
+
+        [Theory]
+        [InlineData(1, "", "", "Invoice\n123456789;1;99;A-17\nThanks\n", "123456789;1;99;A-17", "Invoice", false)]
+        [InlineData(2, "", "", "Receipt\n123456789;2;\nabc;A-17\nThanks\n", "123456789;2;abc;A-17", "Receipt", true)]
+        [InlineData(1, "[E]", "[/E]", "x;y;z;w\n[E]123456789;3;\n99;A-17[/E]\n", "123456789;3;99;A-17", "Credit Note", false)]
+        public void SampleTextLocatesElineDocTypeAndFlagsTextInNumericField(int lines, string start, string end, string text, string eline, string docType, bool red)
+        {
+            Start(lines, start, end);
+            specer.CurrenteField = specer.CurrentEline.eFields.First(f => f.Id == 4);
+            Load(text);
+            Assert.Equal("\"" + eline + "\"", Get<TextBox>("eLineTextBox").Text);
+            Assert.Equal(docType, Get<TextBox>("DocTypeIndicatortextBox").Text);
+            Assert.Equal(red, Get<Label>("fieldDatalabel").BackColor == Color.Red);
+            Assert.Empty(answers.Captions);
+        }
+
+        [Fact]
+        public void SaveRefusesWrongDelimiterCountThenWritesSpecsThatLoadBack()
+        {
+            Start(delims: 2, answerer: new DialogAnswerer(DialogResult.OK));
+            string before = File.ReadAllText(Config("Doc_Specs.xml"));
+            Click("SaveAllToolStripButton_Click");
+            Assert.Equal(new[] { "Save Error" }, answers.Captions);
+            Assert.Equal(before, File.ReadAllText(Config("Doc_Specs.xml")));
+
+            specer.CurrentEline.Delim_Occurs = 3;
+            Click("SaveAllToolStripButton_Click");
+            new DocProfile().SaveToXml(Config("again.xml"), new DocProfile().LoadFromXml(Config("Doc_Specs.xml")));
+            Assert.Contains("delim_occurs=\"3\"", File.ReadAllText(Config("Doc_Specs.xml")));
+            Assert.Equal(File.ReadAllText(Config("Doc_Specs.xml")), File.ReadAllText(Config("again.xml")));
+            Assert.Single(answers.Captions);
+        }
+
+        [Fact]
+        public void AddProfileRefusesIdZeroAndUsedId()
+        {
+            Start(answerer: new DialogAnswerer(DialogResult.OK, DialogResult.OK));
+            var id = Get<TextBox>("ReID_textBox");
+            id.Text = "0";
+            Click("Add_profile_button_Click");
+            id.Text = "7";
+            Click("Add_profile_button_Click");
+            Click("Add_profile_button_Click");
+            Assert.Equal(new[] { "Warning", "Warning" }, answers.Captions);
+            Assert.Equal(new[] { 0, 7 }, specer.docProfiles.Select(p => p.Id));
+        }
+
+        [Fact]
+        public void TagChangeKeepsFieldsAbsolutePosition()
+        {
+            Start();
+            Load("Invoice\nTax No: 123456789\nType: 1\n");
+            specer.CurrentSpecField = specer.CurrentDocSpec.specFields[0];
+            specer.docTextRichTextBox.Select(specer.docTextRichTextBox.Text.IndexOf("Tax No:"), 7);
+            Click("ButtonGetTagField_Click");
+            Assert.Equal(("Tax No:", 1, 0), (specer.CurrentSpecField.Tag, specer.CurrentSpecField.X, specer.CurrentSpecField.Y));
+            Assert.Empty(answers.Captions);
+        }
+
+        [Fact]
+        public void AddFieldOffersNeitherPresentFieldsNorUsedPositions()
+        {
+            int[] fields = null, positions = null;
+            Start(answerer: new DialogAnswerer(f =>
+            {
+                fields = ((ComboBox)f.Controls.Find("SelectionComboBox", true)[0]).Items.Cast<DefaultField>().Select(d => d.Id).ToArray();
+                positions = ((ComboBox)f.Controls.Find("comboBox1", true)[0]).Items.Cast<int>().ToArray();
+                return DialogResult.Cancel;
+            }));
+            Click("AddeFieldButton_Click");
+            Assert.Equal(new[] { "Field Selector" }, answers.Captions);
+            Assert.Equal(new[] { 3, 6 }, fields);
+            Assert.Equal(new[] { 5, 6 }, positions);
+        }
+
+        [Fact]
+        public void WithoutDocTypesTheEditorShowsErrorAndExits()
+        {
+            Start(docTypes: false, answerer: new DialogAnswerer(DialogResult.OK, DialogResult.No));
+            Assert.Empty(specer.docTypes);
+            Assert.Equal(new[] { "Error", "Save Before Exit" }, answers.Captions);
+            Assert.False(specer.Visible);
+        }
+    }
+}
