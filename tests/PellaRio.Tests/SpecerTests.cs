@@ -58,7 +58,7 @@ namespace PellaRio.Tests
                 "<Field id='1' eline_field='1' pattern='' /><Field id='5' eline_field='2' pattern='' /><Field id='4' eline_field='3' pattern='' /><Field id='2' eline_field='4' pattern='' /></ELineSpec>" +
                 "<DocSpec id='1' doctype_field='5' doctypes_attrib='2'><Field id='1' x='1' y='1' tag='Invoice' length='9' pattern='' /><Field id='5' x='0' y='0' tag='' length='0' pattern='' /></DocSpec>" +
                 "</DocProfile></DocProfiles>");
-            answers = answerer ?? new DialogAnswerer(Array.Empty<DialogResult>());
+            answers = answerer ?? new DialogAnswerer();
             specer = new Specer(true);
             specer.Show();
             Application.DoEvents();

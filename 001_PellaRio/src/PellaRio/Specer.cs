@@ -144,13 +144,26 @@ namespace PellaRio
         private void BindItems()
         {
             TAXRatesbindingSource.DataSource = TAXdataGridView.DataSource = TaxRates;
-            docProfilesBindingSource.DataSource = docProfiles;
             defaultFieldsbindingSource.DataSource = defaultFields;
             DocTypesAtrib_eline_bindingSource.DataSource = doc_atribs;
             DocTypesAtrib_Spec_bindingSource.DataSource = doc_atribs;
             DocTypesbindingSource.DataSource = docTypes;
             SynEncodingsbindingSource.DataSource = SynEncodings;
             EncodingsbindingSource.DataSource = SystemEncodings;
+            // The profiles come after the lists their combo boxes select from, or Mono leaves those
+            // combos blank on a rebind. Mono also drops a chained DataMember while the parent's list
+            // is empty, and reads the parent's Current before it has a position, so the designer's
+            // chains are undone here and made again once each parent holds its list.
+            eLinesBindingSource.DataSource = eFieldsbindingSource.DataSource = docSpecsbindingSource.DataSource = specFieldsbindingSource.DataSource = null;
+            docProfilesBindingSource.DataSource = docProfiles;
+            eLinesBindingSource.DataMember = "eLines";
+            eLinesBindingSource.DataSource = docProfilesBindingSource;
+            eFieldsbindingSource.DataMember = "eFields";
+            eFieldsbindingSource.DataSource = eLinesBindingSource;
+            docSpecsbindingSource.DataMember = "DocSpecs";
+            docSpecsbindingSource.DataSource = docProfilesBindingSource;
+            specFieldsbindingSource.DataMember = "specFields";
+            specFieldsbindingSource.DataSource = docSpecsbindingSource;
         }
 
         /// <summary>
