@@ -161,5 +161,87 @@ namespace PellaRio.Tests
             Assert.Equal(new[] { "Error", "Save Before Exit" }, answers.Captions);
             Assert.False(specer.Visible);
         }
+
+        private static DialogResult ClickOk(Form popup)
+        {
+            ((Button)popup.Controls.Find("Popup_ok_button", true)[0]).PerformClick();
+            return DialogResult.OK;
+        }
+
+        [Fact]
+        public void ElinesAndDocSpecsOneAnd215OfProfileZeroStayAndNewOnesCopyTheirFields()
+        {
+            Start(answerer: new DialogAnswerer(r => DialogResult.OK, r => DialogResult.OK, ClickOk, r => DialogResult.Yes, ClickOk));
+            Click("Remove_eline_button_Click");
+            Click("Remove_docspec_button_Click");
+            Click("Add_eline_button_Click");
+            var added = specer.CurrentProfile.eLines.Last();
+            Assert.Equal((2, 4, 3), (added.Id, added.eFields.Count, added.Delim_Occurs));
+            Click("Remove_eline_button_Click");
+            Click("Add_docspec_button_Click");
+            Assert.Equal(new[] { "Error", "Error", "eLineSpec Selector", "Warning", "DocSpec Selector" }, answers.Captions);
+            Assert.Equal(new[] { 1 }, specer.CurrentProfile.eLines.Select(e => e.Id));
+            Assert.Equal(new[] { 1, 2 }, specer.CurrentProfile.DocSpecs.Select(d => d.Id));
+            Assert.Equal(2, specer.CurrentProfile.DocSpecs[1].specFields.Count);
+        }
+
+        [Fact]
+        public void SelectedTextGivesTheFieldsCoordinatesFromItsTag()
+        {
+            Start();
+            Load("Invoice\nTax No: 123456789\n");
+            specer.CurrentSpecField = specer.CurrentDocSpec.specFields[0];
+            specer.docTextRichTextBox.Select(specer.docTextRichTextBox.Text.IndexOf("123"), 9);
+            Click("ButtonGetCoords_Click");
+            Assert.Equal((1, 1, 9), (specer.CurrentSpecField.X, specer.CurrentSpecField.Y, specer.CurrentSpecField.Length));
+        }
+
+        [Fact]
+        public void TaxRatesAreAddedEditedSavedAndDeleted()
+        {
+            Start();
+            var grid = Get<DataGridView>("TAXdataGridView");
+            Click("TaxAddButton_Click");
+            grid.Rows[0].Cells["rateDataGridViewTextBoxColumn"].Value = "24";
+            Click("SaveAllToolStripButton_Click");
+            Assert.Equal("24", new XmlMethods.XmlSettings().TaxRates.Single().Rate);
+            grid.Rows[0].Selected = true;
+            Click("TaxDelbutton_Click");
+            Assert.Empty(specer.TaxRates);
+        }
+
+        [Fact]
+        public void EncodingsAreAddedOnceAndThoseBelowTenStay()
+        {
+            Start(answerer: new DialogAnswerer(DialogResult.OK, DialogResult.OK));
+            var system = Get<ComboBox>("SystemEncodingscomboBox");
+            system.SelectedItem = specer.SystemEncodings.First(enc => enc.CodePage == 1253);
+            Click("EncodingAddbutton_Click");
+            Click("EncodingAddbutton_Click");
+            Get<ComboBox>("SynEncodingscomboBox").SelectedIndex = 0;
+            Click("SynencodingDeletebutton_Click");
+            Click("SaveAllToolStripButton_Click");
+            Assert.Equal(new[] { "Error", "Error" }, answers.Captions);
+            Assert.Equal(new[] { 0, 1, 1253 }, new XmlMethods.XmlSettings().SynEncodings.Select(enc => enc.CodePage));
+        }
+
+        [Fact]
+        public void FontSizeAppliesToTheDocumentView()
+        {
+            Start();
+            Get<ComboBox>("FontSizecomboBox").SelectedItem = "12";
+            Assert.Equal(12, specer.docTextRichTextBox.Font.Size);
+        }
+
+        [Fact]
+        public void AboutBoxAndDeviceSettingsOpenFromTheToolbar()
+        {
+            Start(answerer: new DialogAnswerer(DialogResult.OK, DialogResult.OK, DialogResult.Cancel, DialogResult.No));
+            Click("toolStripButtonAbout_Click");
+            Click("configToolStripButton_Click");
+            File.Copy(Path.Combine(StoredFiles.BaseDir, "CybetixFES.dll"), Path.Combine(dir, "CybetixFES.dll"));
+            Click("configToolStripButton_Click");
+            Assert.Equal(new[] { "", "PellaRio", "Signing Device Configuration", "Save Before Exit" }, answers.Captions);
+        }
     }
 }

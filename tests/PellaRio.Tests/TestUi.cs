@@ -48,7 +48,10 @@ namespace PellaRio.Tests
                 answered.Add(form);
                 form.VisibleChanged += Forget;
                 Captions.Add(form.Text);
-                form.DialogResult = handlers.Count > 0 ? handlers.Dequeue()(form) : DialogResult.Cancel;
+                Func<Form, DialogResult> answer = handlers.Count > 0 ? handlers.Dequeue() : f => DialogResult.Cancel;
+                // Answered after this tick, so that a dialog the answer opens, such as a save
+                // prompt on closing, is answered by the next tick.
+                form.BeginInvoke((MethodInvoker)(() => form.DialogResult = answer(form)));
             }
         }
 

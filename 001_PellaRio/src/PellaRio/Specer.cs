@@ -151,19 +151,10 @@ namespace PellaRio
             SynEncodingsbindingSource.DataSource = SynEncodings;
             EncodingsbindingSource.DataSource = SystemEncodings;
             // The profiles come after the lists their combo boxes select from, or Mono leaves those
-            // combos blank on a rebind. Mono also drops a chained DataMember while the parent's list
-            // is empty, and reads the parent's Current before it has a position, so the designer's
-            // chains are undone here and made again once each parent holds its list.
+            // combos blank on a rebind. The designer's chains are undone first and made again in
+            // docProfilesBindingSource_CurrentChanged, once the profile list has a position.
             eLinesBindingSource.DataSource = eFieldsbindingSource.DataSource = docSpecsbindingSource.DataSource = specFieldsbindingSource.DataSource = null;
             docProfilesBindingSource.DataSource = docProfiles;
-            eLinesBindingSource.DataMember = "eLines";
-            eLinesBindingSource.DataSource = docProfilesBindingSource;
-            eFieldsbindingSource.DataMember = "eFields";
-            eFieldsbindingSource.DataSource = eLinesBindingSource;
-            docSpecsbindingSource.DataMember = "DocSpecs";
-            docSpecsbindingSource.DataSource = docProfilesBindingSource;
-            specFieldsbindingSource.DataMember = "specFields";
-            specFieldsbindingSource.DataSource = docSpecsbindingSource;
         }
 
         /// <summary>
@@ -2019,6 +2010,17 @@ namespace PellaRio
         private void docProfilesBindingSource_CurrentChanged(object sender, EventArgs e)
         {
             CurrentProfile = (DocProfile)docProfilesBindingSource.Current;
+            // Mono drops a chained DataMember while the parent's list is empty and reads a parent's
+            // Current before it has a position, so the chains are made again for each profile.
+            eLinesBindingSource.DataSource = eFieldsbindingSource.DataSource = docSpecsbindingSource.DataSource = specFieldsbindingSource.DataSource = null;
+            eLinesBindingSource.DataMember = "eLines";
+            eLinesBindingSource.DataSource = docProfilesBindingSource;
+            eFieldsbindingSource.DataMember = "eFields";
+            eFieldsbindingSource.DataSource = eLinesBindingSource;
+            docSpecsbindingSource.DataMember = "DocSpecs";
+            docSpecsbindingSource.DataSource = docProfilesBindingSource;
+            specFieldsbindingSource.DataMember = "specFields";
+            specFieldsbindingSource.DataSource = docSpecsbindingSource;
         }
 
         private void SpecFieldDoctypeFieldComboBox_SelectedValueChanged(object sender, EventArgs e)
