@@ -92,11 +92,7 @@ namespace PellaRio.Tests
             form.SigningDevices.Add(Device("TST10000001", 5));
             Click(form, "Save_Button_Click");
 
-            Config_Form again;
-            // The new window selects the first listed device and reads it: its licence dialog is
-            // cancelled.
-            using (new DialogAnswerer(DialogResult.Cancel))
-                again = new Config_Form(PassReq.AccessLevel.Admin);
+            var again = new Config_Form(PassReq.AccessLevel.Admin);
             Assert.Equal("Sample Ltd", Get<TextBox>(again, "CompanyName_TextBox").Text);
             Assert.Equal("45", Get<TextBox>(again, "RetryMaxSecs").Text);
             Assert.Equal("Ελληνικά", Get<ComboBox>(again, "langComboBox").SelectedItem);
@@ -120,18 +116,38 @@ namespace PellaRio.Tests
         public void DeletingRemovesTheDeviceFromTheSavedList()
         {
             new XmlSettings().SigningDevices = new List<DigitalSigner.DeviceConfig> { Device("TST10000001", 5), Device("TST10000002", 6) };
-            Config_Form form;
-            // The window selects the first device and reads it, whose licence dialog is cancelled;
-            // the delete is confirmed.
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            // Selecting the first device reads it, whose licence dialog is cancelled; the delete is
+            // confirmed.
             var answers = new DialogAnswerer(DialogResult.Cancel, DialogResult.Yes);
             using (answers)
             {
-                form = new Config_Form(PassReq.AccessLevel.Admin);
+                Get<ListBox>(form, "DeviceList_ListBox").SelectedIndex = 0;
                 Click(form, "DeleteDevice_Button_Click");
             }
             Assert.Equal(new[] { "Device Licence", "eSignex" }, answers.Captions);
             Click(form, "Save_Button_Click");
             Assert.Equal(new[] { "TST10000002" }, new XmlSettings().SigningDevices.Select(d => d.deviceSN));
+        }
+
+        [Fact]
+        public void KeyCodesAreAskedForUntilTheLicenceCheckAcceptsThemOrCancel()
+        {
+            new XmlSettings().SigningDevices = new List<DigitalSigner.DeviceConfig> { Device("TST10000001", 5) };
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            Func<Form, DialogResult> wrongCode = f =>
+            {
+                ((PellaRio.ValidationForm)f).RegistrationCode = "12345678901";
+                return DialogResult.OK;
+            };
+            var answers = new DialogAnswerer(f => DialogResult.Cancel, wrongCode, f => DialogResult.Cancel);
+            using (answers)
+            {
+                Get<ListBox>(form, "DeviceList_ListBox").SelectedIndex = 0;
+                Click(form, "KeyCodes_Button_Click");
+            }
+            Assert.Equal(new[] { "Device Licence", "Device Licence", "Device Licence" }, answers.Captions);
+            Assert.Equal(string.Empty, form.SigningDevices[0].deviceLicenseKey);
         }
     }
 }

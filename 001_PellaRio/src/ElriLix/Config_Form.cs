@@ -296,7 +296,7 @@ namespace ElriLix
             foreach (string item in DeviceList_ListBox.Items)
             {
                 // Both outcomes return, so at most one entry is ever tried.
-                if (item.Contains("ACTIVATED") || item.Contains("DEMO")) try
+                if ((item.Contains("ACTIVATED") && !item.Contains("NOT ACTIVATED")) || item.Contains("DEMO")) try
                     {
                         DeviceList_ListBox.SelectedItem = item;
                         return;
