@@ -149,5 +149,31 @@ namespace PellaRio.Tests
             Assert.Equal(new[] { "Device Licence", "Device Licence", "Device Licence" }, answers.Captions);
             Assert.Equal(string.Empty, form.SigningDevices[0].deviceLicenseKey);
         }
+
+        [Fact]
+        public void FolderButtonStartsExplorerOnTheWorkFolder()
+        {
+            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(repo, "stubs", "windows")))
+                repo = Path.GetDirectoryName(repo);
+            string path = Environment.GetEnvironmentVariable("PATH"), tmp = Environment.GetEnvironmentVariable("TMPDIR");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(repo, "stubs", "windows") + ":" + path);
+            Environment.SetEnvironmentVariable("TMPDIR", temp);
+            try
+            {
+                var form = new Config_Form(PassReq.AccessLevel.Admin);
+                Get<TextBox>(form, "textWorkingPath").Text = temp;
+                Click(form, "adminWorkPathButton_Click");
+                string log = Path.Combine(temp, "pellario-standins.log");
+                for (int i = 0; i < 50 && !File.Exists(log); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Contains("explorer \"" + temp + "\"", File.ReadAllText(log));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("TMPDIR", tmp);
+            }
+        }
     }
 }
