@@ -175,5 +175,29 @@ namespace PellaRio.Tests
                 Environment.SetEnvironmentVariable("TMPDIR", tmp);
             }
         }
+
+        [Fact]
+        public void AddedDeviceTakesItsSettingsWhenSelected()
+        {
+            var form = new Config_Form(PassReq.AccessLevel.Admin);
+            Func<Form, DialogResult> serialDevice = f =>
+            {
+                ((ComboBox)f.Controls["ConnectionType_comboBox"]).SelectedItem = DigitalSigner.ConnectionTypes.SerialPort;
+                ((NumericUpDown)f.Controls["Port_numericUpDown"]).Value = 5;
+                return DialogResult.OK;
+            };
+            var answers = new DialogAnswerer(serialDevice, f => DialogResult.Cancel);
+            using (answers)
+            {
+                Click(form, "AddDevice_Button_Click");
+                Get<ListBox>(form, "DeviceList_ListBox").SelectedIndex = 0;
+            }
+            Assert.Equal(new[] { "Signing Device", "Device Licence" }, answers.Captions);
+            Get<TextBox>(form, "DevAFMtextBox").Text = "123456789";
+            Get<TextBox>(form, "ZRestoredZsTextBox").Text = "x";
+            var device = form.SigningDevices.Single();
+            Assert.Equal(("***********", (short)1, (ushort)5), (device.deviceSN, device.iConnectionType, device.iPort));
+            Assert.Equal(("123456789", 20), (device.AFM_Number, device.ZRestoredZs));
+        }
     }
 }
