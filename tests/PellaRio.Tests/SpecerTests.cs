@@ -123,6 +123,8 @@ namespace PellaRio.Tests
             Click("Add_profile_button_Click");
             Assert.Equal(new[] { "Warning", "Warning" }, answers.Captions);
             Assert.Equal(new[] { 0, 7 }, specer.docProfiles.Select(p => p.Id));
+            Get<ComboBox>("docProfilesComboBox").SelectedIndex = 0;
+            Assert.Equal((0, 1), (specer.CurrentProfile.Id, Get<BindingSource>("eLinesBindingSource").Count));
         }
 
         [Fact]
