@@ -235,6 +235,33 @@ namespace PellaRio.Tests
             Assert.Equal(12, specer.docTextRichTextBox.Font.Size);
         }
 
+        /// <summary>Answers Mono's folder dialog with this folder, as if it was picked in its tree.</summary>
+        private static Func<Form, DialogResult> PickFolder(string path) => f =>
+        {
+            var dialog = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            dialog.SelectedPath = path;
+            return DialogResult.OK;
+        };
+
+        [Fact]
+        public void ChangedConfigsFolderIsSavedWithTheDefaultFieldsAndTheEditorStartsFromIt()
+        {
+            string moved = Path.Combine(dir, "moved");
+            Directory.CreateDirectory(moved);
+            Start(answerer: new DialogAnswerer(PickFolder(Config("")), PickFolder(moved)));
+            Click("ConfigFolderChangeButton_Click");
+            Click("SaveAllToolStripButton_Click");
+            Click("ConfigFolderChangeButton_Click");
+            Click("SaveAllToolStripButton_Click");
+            Directory.Delete(Path.Combine(dir, "DocConfigs"), true);
+            using (var again = new Specer(true))
+            {
+                Assert.Equal(moved, again.configsDir);
+                Assert.Equal((7, 3, 1), (again.defaultFields.Count, again.docTypes.Count, again.docProfiles.Single().eLines.Count));
+            }
+            Assert.Equal(new[] { "Browse For Folder", "Browse For Folder" }, answers.Captions);
+        }
+
         [Fact]
         public void AboutBoxAndDeviceSettingsOpenFromTheToolbar()
         {

@@ -1047,6 +1047,10 @@ namespace PellaRio
                 // The chosen folder is created before the XML files are written into it.
                 // configsDir and the file paths were already pointed there by setConfigPaths.
                 Directory.CreateDirectory(configsDir);
+                // The editor reads Fields_Default_All.xml but never writes it, so it is copied
+                // from the old folder (copyDir) unless the chosen folder already has one.
+                if (!File.Exists(defaultFieldsPath))
+                    File.Copy(copyDir + "\\Fields_Default_All.xml", defaultFieldsPath);
                 settings.DocConfigsPath = ConfigsFolderTextBox.Text;
             }
             settings.SynEncodings = SynEncodings;
