@@ -204,12 +204,17 @@ namespace PellaRio.Tests
             Start();
             var grid = Get<DataGridView>("TAXdataGridView");
             Click("TaxAddButton_Click");
+            Click("TaxAddButton_Click");
             grid.Rows[0].Cells["rateDataGridViewTextBoxColumn"].Value = "24";
             Click("SaveAllToolStripButton_Click");
-            Assert.Equal("24", new XmlMethods.XmlSettings().TaxRates.Single().Rate);
-            grid.Rows[0].Selected = true;
+            Assert.Equal(new[] { "24", "0" }, new XmlMethods.XmlSettings().TaxRates.Select(r => r.Rate));
+            // The last row, with the current cell in it, as a click on its cell and then its header leaves it.
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            grid.Rows[1].Selected = true;
             Click("TaxDelbutton_Click");
-            Assert.Empty(specer.TaxRates);
+            Application.DoEvents();
+            Assert.Equal("24", specer.TaxRates.Single().Rate);
+            Assert.Equal("24", grid.Rows.Cast<DataGridViewRow>().Single().Cells["rateDataGridViewTextBoxColumn"].Value);
         }
 
         [Fact]

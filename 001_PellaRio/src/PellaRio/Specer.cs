@@ -2481,10 +2481,14 @@ namespace PellaRio
 
         /// <summary>
         /// Setting the DataSource to null first forces the grid to rebuild its rows from the list.
+        /// The list sends no change notice, so the grid's CurrencyManager is refreshed too, or
+        /// under Mono it keeps its old position, past the end of a shorter list, and the grid
+        /// moves its current cell there.
         /// </summary>
         private void rebindTAXRates()
         {
             TAXdataGridView.DataSource = null;
+            ((CurrencyManager)TAXdataGridView.BindingContext[TaxRates]).Refresh();
             TAXdataGridView.DataSource = TaxRates;
         }
 
