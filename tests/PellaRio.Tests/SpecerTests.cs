@@ -41,7 +41,7 @@ namespace PellaRio.Tests
 
         private string Config(string name) => Path.Combine(dir, "DocConfigs", name);
 
-        private Specer Start(int lines = 1, string start = "", string end = "", int delims = 3, bool docTypes = true, DialogAnswerer answerer = null)
+        private Specer Start(int lines = 1, string start = "", string end = "", int delims = 3, bool docTypes = true, DialogAnswerer answerer = null, string moreProfiles = "")
         {
             if (docTypes)
                 File.WriteAllText(Config("DocTypes.xml"), "<DocTypes><DocType id='1' name='Invoice' shortname='INV' keyword='INVOICE' detail='' />" +
@@ -57,7 +57,7 @@ namespace PellaRio.Tests
                 $"<ELineSpec id='1' start_key='{start}' end_key='{end}' eline_delim=';' delim_occurs='{delims}' doctype_field='2' doctypes_attrib='1' remove_eline='0' eline_lines='{lines}'>" +
                 "<Field id='1' eline_field='1' pattern='' /><Field id='5' eline_field='2' pattern='' /><Field id='4' eline_field='3' pattern='' /><Field id='2' eline_field='4' pattern='' /></ELineSpec>" +
                 "<DocSpec id='1' doctype_field='5' doctypes_attrib='2'><Field id='1' x='1' y='1' tag='Invoice' length='9' pattern='' /><Field id='5' x='0' y='0' tag='' length='0' pattern='' /></DocSpec>" +
-                "</DocProfile></DocProfiles>");
+                "</DocProfile>" + moreProfiles + "</DocProfiles>");
             answers = answerer ?? new DialogAnswerer();
             specer = new Specer(true);
             specer.Show();
@@ -112,19 +112,59 @@ namespace PellaRio.Tests
         }
 
         [Fact]
-        public void AddProfileRefusesIdZeroAndUsedId()
+        public void AddedProfileGetsProfileZerosElineAndDocSpecFieldsAndOnceRemovedLeavesProfileZerosElinesProtected()
         {
-            Start(answerer: new DialogAnswerer(DialogResult.OK, DialogResult.OK));
+            Start(answerer: new DialogAnswerer(r => DialogResult.OK, r => DialogResult.OK, ClickOk, ClickOk, r => DialogResult.Yes, r => DialogResult.OK));
             var id = Get<TextBox>("ReID_textBox");
             id.Text = "0";
             Click("Add_profile_button_Click");
             id.Text = "7";
             Click("Add_profile_button_Click");
             Click("Add_profile_button_Click");
-            Assert.Equal(new[] { "Warning", "Warning" }, answers.Captions);
             Assert.Equal(new[] { 0, 7 }, specer.docProfiles.Select(p => p.Id));
-            Get<ComboBox>("docProfilesComboBox").SelectedIndex = 0;
-            Assert.Equal((0, 1), (specer.CurrentProfile.Id, Get<BindingSource>("eLinesBindingSource").Count));
+            Click("Add_eline_button_Click");
+            var eline = specer.docProfiles[1].eLines.Single();
+            Assert.Same(eline, specer.CurrentEline);
+            Assert.Equal(new[] { 1, 5, 4, 2 }, Get<ListBox>("eFieldsListBox").Items.Cast<eField>().Select(f => f.Id));
+            Click("Add_docspec_button_Click");
+            var spec = specer.docProfiles[1].DocSpecs.Single();
+            Assert.Same(spec, specer.CurrentDocSpec);
+            Assert.Equal(new[] { 1, 5 }, Get<ListBox>("docFieldsListBox").Items.Cast<specField>().Select(f => f.Id));
+            Click("SaveAllToolStripButton_Click");
+            var saved = new DocProfile().LoadFromXml(Config("Doc_Specs.xml"))[1];
+            Assert.Equal((7, 4, 2), (saved.Id, saved.eLines.Single().eFields.Count, saved.DocSpecs.Single().specFields.Count));
+
+            Click("Remove_profile_button_Click");
+            Assert.Same(specer.docProfiles.Single(), specer.CurrentProfile);
+            Click("Remove_eline_button_Click");
+            Assert.Equal(new[] { "Warning", "Warning", "eLineSpec Selector", "DocSpec Selector", "Warning", "Error" }, answers.Captions);
+            Assert.Equal((0, 1), (specer.CurrentProfile.Id, specer.CurrentProfile.eLines.Count));
+        }
+
+        [Fact]
+        public void SavedProfilesShowProfileZeroFirstAndAfterDiscardADocSpecGoesIntoTheChosenProfile()
+        {
+            Start(moreProfiles: "<DocProfile id='4' name='Profile #4' proc_doctype='1'>" + string.Concat(new[] { 1, 215 }.Select(id =>
+                $"<ELineSpec id='{id}' start_key='' end_key='' eline_delim=';' delim_occurs='0' doctype_field='1' doctypes_attrib='1' remove_eline='0' eline_lines='1'>" +
+                "<Field id='1' eline_field='1' pattern='' /></ELineSpec>")) + "</DocProfile>",
+                answerer: new DialogAnswerer(r => DialogResult.Yes, ClickOk, ClickOk));
+            var profiles = Get<ComboBox>("docProfilesComboBox");
+            Assert.Same(specer.docProfiles[0], profiles.SelectedItem);
+            Click("RefreshAllToolStripButton_Click");
+            Assert.Same(specer.docProfiles[0], profiles.SelectedItem);
+            Assert.Same(specer.docProfiles[0].eLines[0], specer.CurrentEline);
+            profiles.SelectedIndex = 1;
+            Assert.Same(specer.docProfiles[1].eLines[0], Get<ComboBox>("eLinesComboBox").SelectedItem);
+            Assert.Same(specer.docProfiles[1].eLines[0], specer.CurrentEline);
+            Click("Add_docspec_button_Click");
+            Click("AddSpecFieldButton_Click");
+            Assert.Equal(new[] { 1 }, Get<ListBox>("docFieldsListBox").Items.Cast<specField>().Select(f => f.Id));
+            Assert.True(Get<Button>("ButtonGetCoords").Enabled);
+            Assert.Single(specer.docProfiles[0].DocSpecs);
+            Click("SaveAllToolStripButton_Click");
+            var saved = new DocProfile().LoadFromXml(Config("Doc_Specs.xml"))[1];
+            Assert.Equal((4, 1), (saved.Id, saved.DocSpecs.Single().specFields.Single().Id));
+            Assert.Equal(new[] { "Warning", "DocSpec Selector", "Field Selector" }, answers.Captions);
         }
 
         [Fact]
@@ -192,10 +232,12 @@ namespace PellaRio.Tests
         {
             Start();
             Load("Invoice\nTax No: 123456789\n");
-            specer.CurrentSpecField = specer.CurrentDocSpec.specFields[0];
+            Get<ListBox>("docFieldsListBox").SelectedIndex = 0;
             specer.docTextRichTextBox.Select(specer.docTextRichTextBox.Text.IndexOf("123"), 9);
             Click("ButtonGetCoords_Click");
             Assert.Equal((1, 1, 9), (specer.CurrentSpecField.X, specer.CurrentSpecField.Y, specer.CurrentSpecField.Length));
+            Assert.Equal(("1", "1", "9"), (Get<TextBox>("textBXpos").Text, Get<TextBox>("textBYpos").Text, Get<TextBox>("textBLength").Text));
+            Assert.Equal("123456789", Get<Label>("SampleDatalabel2").Text);
         }
 
         [Fact]
@@ -224,6 +266,7 @@ namespace PellaRio.Tests
             var system = Get<ComboBox>("SystemEncodingscomboBox");
             system.SelectedItem = specer.SystemEncodings.First(enc => enc.CodePage == 1253);
             Click("EncodingAddbutton_Click");
+            Assert.NotNull(Get<ComboBox>("SynEncodingscomboBox").SelectedItem);
             Click("EncodingAddbutton_Click");
             Get<ComboBox>("SynEncodingscomboBox").SelectedIndex = 0;
             Click("SynencodingDeletebutton_Click");

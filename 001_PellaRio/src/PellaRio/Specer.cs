@@ -155,6 +155,18 @@ namespace PellaRio
             // docProfilesBindingSource_CurrentChanged, once the profile list has a position.
             eLinesBindingSource.DataSource = eFieldsbindingSource.DataSource = docSpecsbindingSource.DataSource = specFieldsbindingSource.DataSource = null;
             docProfilesBindingSource.DataSource = docProfiles;
+            SelectCurrentItems(docProfilesComboBox, ProcDocTypesComboBox, SynEncodingscomboBox, SystemEncodingscomboBox);
+        }
+
+        /// <summary>
+        /// Mono's combo and list boxes drop their selection when a bound list of two or more items
+        /// is reset or changes, and select nothing again; each is pointed back at its list's
+        /// current item, which also runs its selection handler.
+        /// </summary>
+        private static void SelectCurrentItems(params ListControl[] lists)
+        {
+            foreach (ListControl list in lists)
+                list.SelectedIndex = ((BindingSource)list.DataSource).Position;
         }
 
         /// <summary>
@@ -396,6 +408,7 @@ namespace PellaRio
 
                     CurrenteField.eLine_Field = (int)defaultFieldscomboBox.SelectedItem;
                     eFieldsbindingSource.ResetBindings(true);
+                    SelectCurrentItems(eFieldsListBox);
                     updateData();
                 }
             }
@@ -526,6 +539,9 @@ namespace PellaRio
                         }
                     }
                     eLinesBindingSource.Add(eLine);
+                    // Mono raises no CurrentChanged when a list goes from empty to one item; the
+                    // reset raises it, so the eline's fields are listed.
+                    eLinesBindingSource.ResetBindings(false);
                     eLinesComboBox.SelectedItem = eLine;
                 }
             }
@@ -593,6 +609,7 @@ namespace PellaRio
                         "#02 Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     eLinesBindingSource.RemoveCurrent();
+                    SelectCurrentItems(eLinesComboBox);
                 }
             }
             catch (Exception)
@@ -1130,6 +1147,8 @@ namespace PellaRio
                 {
                     CurrentProfile = (DocProfile)docProfilesComboBox.SelectedItem;
                     ReID_textBox.Text = CurrentProfile.Id.ToString();
+                    // Runs once the profile's lists are bound.
+                    SelectCurrentItems(eLinesComboBox, DocSpecsComboBox);
                 }
             }
             catch (Exception er)
@@ -1153,6 +1172,7 @@ namespace PellaRio
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     docProfilesBindingSource.RemoveCurrent();
+                    SelectCurrentItems(docProfilesComboBox);
                 }
             }
             catch (Exception pr)
@@ -1168,6 +1188,7 @@ namespace PellaRio
                 if (specFieldsbindingSource.Current != null)
                 {
                     specFieldsbindingSource.RemoveCurrent();
+                    SelectCurrentItems(docFieldsListBox);
                 }
             }
             catch (Exception er)
@@ -1248,6 +1269,7 @@ namespace PellaRio
 
                 docTextRichTextBox.SelectionLength = docTextRichTextBox.SelectionStart = 0;
                 specFieldsbindingSource.ResetBindings(true);
+                SelectCurrentItems(docFieldsListBox);
             }
         }
 
@@ -1348,7 +1370,10 @@ namespace PellaRio
                 CurrentSpecField.X = Update.X;
                 CurrentSpecField.Y = Update.Y;
                 CurrentSpecField.Length = docTextRichTextBox.SelectionLength;
-                specFieldsbindingSource.ResetCurrentItem();
+                // Mono refreshes neither the boxes nor the selected value on ResetCurrentItem; a
+                // reset does, and the list is pointed back at the field.
+                specFieldsbindingSource.ResetBindings(false);
+                SelectCurrentItems(docFieldsListBox);
             }
         }
 
@@ -1463,7 +1488,15 @@ namespace PellaRio
                     catch (Exception)
                     {
                     }
+                    if (CurrentProfile.DocSpecs == null)
+                    {
+                        // The profile gets its own list, and the chains are made again so that the
+                        // spec goes into it.
+                        CurrentProfile.DocSpecs = new List<DocSpec>();
+                        docProfilesBindingSource_CurrentChanged(this, EventArgs.Empty);
+                    }
                     docSpecsbindingSource.Add(docSpec);
+                    docSpecsbindingSource.ResetBindings(false);
                     DocSpecsComboBox.SelectedItem = docSpec;
                 }
             }
@@ -1535,6 +1568,7 @@ namespace PellaRio
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && docSpecsbindingSource.Current != null)
             {
                 docSpecsbindingSource.RemoveCurrent();
+                SelectCurrentItems(DocSpecsComboBox);
             }
         }
 
@@ -1579,6 +1613,7 @@ namespace PellaRio
                 CurrentEline.Delim_Occurs++;
             }
             eLinesBindingSource.ResetBindings(true);
+            SelectCurrentItems(eLinesComboBox, eFieldsListBox);
         }
 
         private void AddeFieldButton_Click(object sender, EventArgs e)
@@ -1596,6 +1631,7 @@ namespace PellaRio
             // Runs even when adding failed, keeping Delim_Occurs at the field count minus 1.
             CurrentEline.Delim_Occurs = eFieldsbindingSource.Count - 1;
             eLinesBindingSource.ResetBindings(true);
+            SelectCurrentItems(eLinesComboBox, eFieldsListBox);
         }
 
         private void AddSpecFieldButton_Click(object sender, EventArgs e)
@@ -1611,6 +1647,10 @@ namespace PellaRio
 
                 MessageBox.Show(er.Message);
             }
+            // Mono raises no CurrentChanged for a spec's first field; the reset raises it, so
+            // Handle_Controls_Access enables what the field allows.
+            specFieldsbindingSource.ResetBindings(false);
+            SelectCurrentItems(docFieldsListBox);
 
         }
 
@@ -2584,6 +2624,7 @@ namespace PellaRio
             }
 
             SynEncodingsbindingSource.Remove(enc);
+            SelectCurrentItems(SynEncodingscomboBox);
         }
 
         private void EncodingAddbutton_Click(object sender, EventArgs e)
@@ -2609,6 +2650,7 @@ namespace PellaRio
             }
 
             SynEncodingsbindingSource.Add(enc);
+            SelectCurrentItems(SynEncodingscomboBox);
 
         }
 
