@@ -122,6 +122,7 @@ namespace PellaRio.Tests
             Click("Add_profile_button_Click");
             Click("Add_profile_button_Click");
             Assert.Equal(new[] { 0, 7 }, specer.docProfiles.Select(p => p.Id));
+            Assert.Equal((null, null, false), (specer.CurrentEline, specer.CurrentDocSpec, Get<Button>("Remove_eline_button").Enabled));
             Click("Add_eline_button_Click");
             var eline = specer.docProfiles[1].eLines.Single();
             Assert.Same(eline, specer.CurrentEline);
@@ -165,6 +166,17 @@ namespace PellaRio.Tests
             var saved = new DocProfile().LoadFromXml(Config("Doc_Specs.xml"))[1];
             Assert.Equal((4, 1), (saved.Id, saved.DocSpecs.Single().specFields.Single().Id));
             Assert.Equal(new[] { "Warning", "DocSpec Selector", "Field Selector" }, answers.Captions);
+        }
+
+        [Fact]
+        public void ExitAnsweredNoClosesTheEditorAlsoOnAProfileWithoutElines()
+        {
+            Start(answerer: new DialogAnswerer(DialogResult.No));
+            Get<TextBox>("ReID_textBox").Text = "7";
+            Click("Add_profile_button_Click");
+            Click("Exit_ToolStripButton_Click");
+            Assert.Equal(new[] { "Save Before Exit" }, answers.Captions);
+            Assert.True(specer.IsDisposed);
         }
 
         [Fact]

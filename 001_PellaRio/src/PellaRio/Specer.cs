@@ -2065,6 +2065,10 @@ namespace PellaRio
             docSpecsbindingSource.DataSource = docProfilesBindingSource;
             specFieldsbindingSource.DataMember = "specFields";
             specFieldsbindingSource.DataSource = docSpecsbindingSource;
+            // Mono raises no CurrentChanged for a list that is empty after the rebind, so the
+            // Current fields and the enabled controls are brought up to date here.
+            eLinesBindingSource_CurrentChanged(this, EventArgs.Empty);
+            docSpecsbindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private void SpecFieldDoctypeFieldComboBox_SelectedValueChanged(object sender, EventArgs e)
@@ -2445,10 +2449,10 @@ namespace PellaRio
             {
                 SaveAll();
             }
-            if (result == DialogResult.Cancel)
-            {
-                e.Cancel = true;
-            }
+            // The answer alone decides: Mono's close validates every bound control and comes here
+            // already cancelled when a bound list is empty, as the eline boxes of a profile
+            // without elines are.
+            e.Cancel = result == DialogResult.Cancel;
 
         }
 
