@@ -151,7 +151,9 @@ namespace PellaRio.Tests
                 answerer: new DialogAnswerer(r => DialogResult.Yes, ClickOk, ClickOk));
             var profiles = Get<ComboBox>("docProfilesComboBox");
             Assert.Same(specer.docProfiles[0], profiles.SelectedItem);
+            var fieldsAtStart = specer.defaultFields.Select(f => (f.Id, f.Name)).ToArray();
             Click("RefreshAllToolStripButton_Click");
+            Assert.Equal(fieldsAtStart, specer.defaultFields.Select(f => (f.Id, f.Name)));
             Assert.Same(specer.docProfiles[0], profiles.SelectedItem);
             Assert.Same(specer.docProfiles[0].eLines[0], specer.CurrentEline);
             profiles.SelectedIndex = 1;

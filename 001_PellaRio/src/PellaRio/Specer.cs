@@ -220,6 +220,7 @@ namespace PellaRio
 
                 DefaultField d = new DefaultField();
                 DocProfile p = new DocProfile();
+                defaultFields.Clear();
                 if (File.Exists(defaultFieldsPath))
                 {
                     // Index 0 of defaultFields is the "No Selection" placeholder.
