@@ -116,18 +116,34 @@ namespace PellaRio.Tests
         public void DeletingRemovesTheDeviceFromTheSavedList()
         {
             new XmlSettings().SigningDevices = new List<DigitalSigner.DeviceConfig> { Device("TST10000001", 5), Device("TST10000002", 6) };
+            var readOnly = new Config_Form(PassReq.AccessLevel.User);
             var form = new Config_Form(PassReq.AccessLevel.Admin);
             // Selecting the first device reads it, whose licence dialog is cancelled; the delete is
             // confirmed.
-            var answers = new DialogAnswerer(DialogResult.Cancel, DialogResult.Yes);
+            var answers = new DialogAnswerer(DialogResult.Cancel, DialogResult.Cancel, DialogResult.Yes);
             using (answers)
             {
+                Get<ListBox>(readOnly, "DeviceList_ListBox").SelectedIndex = 1;
+                Assert.False(Get<Button>(readOnly, "DeleteDevice_Button").Enabled);
                 Get<ListBox>(form, "DeviceList_ListBox").SelectedIndex = 0;
                 Click(form, "DeleteDevice_Button_Click");
             }
-            Assert.Equal(new[] { "Device Licence", "eSignex" }, answers.Captions);
+            Assert.Equal(new[] { "Device Licence", "Device Licence", "eSignex" }, answers.Captions);
             Click(form, "Save_Button_Click");
             Assert.Equal(new[] { "TST10000002" }, new XmlSettings().SigningDevices.Select(d => d.deviceSN));
+        }
+
+        [Fact]
+        public void BackupCopiesDocConfigsAgainIntoTheSameFolder()
+        {
+            var copy = typeof(Config_Form).GetMethod("DirectoryCopy", BindingFlags.NonPublic | BindingFlags.Static);
+            string source = Path.Combine(temp, "DocConfigs"), backup = Path.Combine(temp, "backup");
+            Directory.CreateDirectory(source);
+            File.WriteAllText(Path.Combine(source, "DocTypes.xml"), "first");
+            copy.Invoke(null, new object[] { source, backup, true });
+            File.WriteAllText(Path.Combine(source, "DocTypes.xml"), "second");
+            copy.Invoke(null, new object[] { source, backup, true });
+            Assert.Equal("second", File.ReadAllText(Path.Combine(backup, "DocTypes.xml")));
         }
 
         [Fact]

@@ -41,12 +41,19 @@ namespace PellaRio.Tests
         [Fact]
         public void GetDeviceInfoOfAnUnlicensedDeviceStopsAtTheLicenceDialog()
         {
+            File.AppendAllLines(Path.Combine(temp, "devices.txt"), new[] { "127.0.0.10|EYB20304060|Vendor|Model E|2.0|FW 2|0|1000|4|50|0|CAFE:0" });
             string shownSerial = null;
             var info = new DigitalSigner.DeviceInfo();
             var config = new DigitalSigner.DeviceConfig { iConnectionType = 1, iPort = 5, deviceSN = "***********" };
-            using (new DialogAnswerer(f => { shownSerial = ((ValidationForm)f).SerialNo; return DialogResult.Cancel; }))
+            using (new DialogAnswerer(f => { shownSerial = (f as ValidationForm)?.SerialNo; return DialogResult.Cancel; }))
                 Assert.Equal(1, new DigitalSigner(null).GetDeviceInfo(config, ref info));
             Assert.Equal("NTH10203040", shownSerial);
+
+            // An Ethernet device typed in the zero-padded form of the default address.
+            config = new DigitalSigner.DeviceConfig { iConnectionType = 2, strIPAdrress = "127.000.000.010", deviceSN = "EYB20304060" };
+            using (new DialogAnswerer(f => { shownSerial = (f as ValidationForm)?.SerialNo; return DialogResult.Cancel; }))
+                Assert.Equal(1, new DigitalSigner(null).GetDeviceInfo(config, ref info));
+            Assert.Equal("EYB20304060", shownSerial);
         }
 
         [Fact]

@@ -97,18 +97,27 @@ namespace PellaRio.Tests
         [Fact]
         public void SaveRefusesWrongDelimiterCountThenWritesSpecsThatLoadBack()
         {
-            Start(delims: 2, answerer: new DialogAnswerer(DialogResult.OK));
+            Start(delims: 2, answerer: new DialogAnswerer(DialogResult.OK, DialogResult.OK),
+                moreProfiles: "<DocProfile id='4' name='Profile #4' proc_doctype='1'><DocSpec id='2' doctype_field='5' doctypes_attrib='2' /></DocProfile>");
             string before = File.ReadAllText(Config("Doc_Specs.xml"));
             Click("SaveAllToolStripButton_Click");
             Assert.Equal(new[] { "Save Error" }, answers.Captions);
             Assert.Equal(before, File.ReadAllText(Config("Doc_Specs.xml")));
 
             specer.CurrentEline.Delim_Occurs = 3;
+            // Profile 4's doc spec has no fields: the save stops there and shows it.
             Click("SaveAllToolStripButton_Click");
+            Assert.Equal(before, File.ReadAllText(Config("Doc_Specs.xml")));
+            Assert.Same(specer.docProfiles[1].DocSpecs.Single(), specer.CurrentDocSpec);
+
+            specer.CurrentDocSpec.specFields.Add(new specField { Id = 1, Tag = "" });
+            specer.docTypes[1].ShortName = null;
+            Click("SaveAllToolStripButton_Click");
+            Assert.Equal("", new DocType().LoadFromXml(Config("DocTypes.xml"))[1].ShortName);
             new DocProfile().SaveToXml(Config("again.xml"), new DocProfile().LoadFromXml(Config("Doc_Specs.xml")));
             Assert.Contains("delim_occurs=\"3\"", File.ReadAllText(Config("Doc_Specs.xml")));
             Assert.Equal(File.ReadAllText(Config("Doc_Specs.xml")), File.ReadAllText(Config("again.xml")));
-            Assert.Single(answers.Captions);
+            Assert.Equal(new[] { "Save Error", "Save Error" }, answers.Captions);
         }
 
         [Fact]
@@ -227,7 +236,10 @@ namespace PellaRio.Tests
         [Fact]
         public void ElinesAndDocSpecsOneAnd215OfProfileZeroStayAndNewOnesCopyTheirFields()
         {
-            Start(answerer: new DialogAnswerer(r => DialogResult.OK, r => DialogResult.OK, ClickOk, r => DialogResult.Yes, ClickOk));
+            // Profile 4's eline 1 is not copied into profile 0's new eline.
+            Start(answerer: new DialogAnswerer(r => DialogResult.OK, r => DialogResult.OK, ClickOk, r => DialogResult.Yes, ClickOk),
+                moreProfiles: "<DocProfile id='4' name='Profile #4' proc_doctype='1'><ELineSpec id='1' start_key='' end_key='' eline_delim=';' delim_occurs='0' " +
+                "doctype_field='1' doctypes_attrib='1' remove_eline='0' eline_lines='1'><Field id='1' eline_field='1' pattern='' /></ELineSpec></DocProfile>");
             Click("Remove_eline_button_Click");
             Click("Remove_docspec_button_Click");
             Click("Add_eline_button_Click");

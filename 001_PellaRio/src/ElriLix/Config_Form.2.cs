@@ -564,10 +564,9 @@ namespace ElriLix
 			foreach (FileInfo file in files)
 			{
 				string temppath = Path.Combine(destDirName, file.Name);
-				// Overwrite is off, so a file already at the destination throws and stops the
-				// DocConfigs copy. Backing up twice into the same folder therefore fails there,
-				// while the three files above are overwritten.
-				file.CopyTo(temppath, false);
+				// A file already at the destination is overwritten, as the three files above are,
+				// so a backup can be repeated into the same folder.
+				file.CopyTo(temppath, true);
 			}
 
 			// If copying subdirectories, copy them and their contents to new location.

@@ -891,11 +891,12 @@ namespace ElriLix
         }
 
         /// <summary>
-        /// The delete and key-code buttons follow whether a list entry is selected.
+        /// The delete and key-code buttons follow whether a list entry is selected, and stay off
+        /// below SuperAdmin, as DisableControls left them.
         /// </summary>
         private void EnableDeviceButtons()
         {
-            if (DeviceList_ListBox.SelectedItems.Count > 0)
+            if (DeviceList_ListBox.SelectedItems.Count > 0 && accesslevel >= PassReq.AccessLevel.SuperAdmin)
             {
                 KeyCodes_Button.Enabled = DeleteDevice_Button.Enabled = true;
             }

@@ -403,7 +403,7 @@ namespace PellaRio
 
         /// <summary>
         /// Copies the connection settings into _device. Type 1 uses the COM port number; types 2
-        /// and 3 use IPaddress converted by inet_addr. Other values leave Conn.iType unset.
+        /// and 3 use IPaddress, NUL-terminated, converted by inet_addr. Other values leave Conn.iType unset.
         /// </summary>
         private void SelectDevice()
         {
@@ -416,12 +416,12 @@ namespace PellaRio
                     break;
                 case 2:
                     _device.Conn.iType = 2;
-                    address = inet_addr(IPaddress.ToCharArray());
+                    address = inet_addr((IPaddress + "\0").ToCharArray());
                     _device.Conn.dwIp = address;
                     break;
                 case 3:
                     _device.Conn.iType = 3;
-                    address = inet_addr(IPaddress.ToCharArray());
+                    address = inet_addr((IPaddress + "\0").ToCharArray());
                     _device.Conn.dwIp = address;
                     break;
             }
@@ -1086,9 +1086,13 @@ namespace PellaRio
             return result;
         }
 
+        /// <summary>
+        /// Drops spaces and each part's leading zeros, which inet_addr reads as octal:
+        /// "127.000.000.010" gives "127.0.0.10".
+        /// </summary>
         private string FormatIP(string strIP)
         {
-            return strIP.Replace(" ", "");
+            return string.Join(".", Array.ConvertAll(strIP.Replace(" ", "").Split('.'), part => part.TrimStart('0').PadLeft(1, '0')));
         }
 
         /// <summary>

@@ -414,8 +414,8 @@ namespace PellaRio
                     XElement nodeitem = new XElement("DocType");
                     nodeitem.Add(new XAttribute("id", type.Id));
                     nodeitem.Add(new XAttribute("name", type.Name ?? string.Empty));
-                    nodeitem.Add(new XAttribute("shortname", type.ShortName));
-                    nodeitem.Add(new XAttribute("detail", type.Detail));
+                    nodeitem.Add(new XAttribute("shortname", type.ShortName ?? string.Empty));
+                    nodeitem.Add(new XAttribute("detail", type.Detail ?? string.Empty));
 
                     if (type.EMultiplier == null)
                     {
@@ -426,7 +426,7 @@ namespace PellaRio
                         nodeitem.Add(new XAttribute("e_multiplier", type.EMultiplier));
                     }
 
-                    nodeitem.Add(new XAttribute("keyword", type.KeyWord));
+                    nodeitem.Add(new XAttribute("keyword", type.KeyWord ?? string.Empty));
                     mainNode.Add(nodeitem);
                 }
                 doc.Add(mainNode);

@@ -484,7 +484,7 @@ namespace PellaRio
                     eLine.Delim_Occurs = 0;
                     eLine.ELine_Delim = ";";
                     eLine.eFields = new List<eField>();
-                    // Fields are taken from eline 1 of the profiles as new eField objects, so
+                    // Fields are taken from eline 1 of profile 0 as new eField objects, so
                     // later edits do not change the source eline.
                     if (CurrentProfile.Id != 0) 
                     {
@@ -520,6 +520,7 @@ namespace PellaRio
                     {
                         foreach (DocProfile d in docProfilesBindingSource)
                         {
+                            if (d.Id != 0) continue;
                             foreach (ELineSpec el in d.eLines)
                             {
                                 if (el.Id == 1)
@@ -1123,7 +1124,7 @@ namespace PellaRio
                 }
 
                 // A DocSpec with no spec fields also blocks the save.
-                foreach (DocSpec ds in docSpecsbindingSource)
+                foreach (DocSpec ds in p.DocSpecs ?? new List<DocSpec>())
                 {
                     if (ds.specFields == null || ds.specFields.Count == 0)
                     {
@@ -2074,7 +2075,9 @@ namespace PellaRio
 
         private void SpecFieldDoctypeFieldComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            CurrentDocSpec.Doctype_Field = (int)SpecFieldDoctypeFieldComboBox.SelectedItem;
+            // Items.Clear leaves no selection, which changes nothing.
+            if (SpecFieldDoctypeFieldComboBox.SelectedItem is int field)
+                CurrentDocSpec.Doctype_Field = field;
         }
 
         private void DocTypesAtribbindingSource_CurrentChanged(object sender, EventArgs e)
@@ -2084,7 +2087,8 @@ namespace PellaRio
 
         private void elineDocType_fieldcomboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            CurrentEline.Doctype_Field = (int)elineDocType_fieldcomboBox.SelectedItem;
+            if (elineDocType_fieldcomboBox.SelectedItem is int field)
+                CurrentEline.Doctype_Field = field;
             LocateELine();
         }
 
