@@ -497,6 +497,7 @@ namespace ElriLix
 
 		private void zExtraDirSelectButton_Click(object sender, EventArgs e)
 		{
+			if (DeviceList_ListBox.SelectedIndex == -1) return;
 			using (var dialog = new FolderBrowserDialog())
 			{
 				DigitalSigner.DeviceConfig selected = SigningDevices[DeviceList_ListBox.SelectedIndex];
@@ -520,7 +521,7 @@ namespace ElriLix
 			// D:\Out\SN1\edata.txt.
 			string path = Path.Combine(SigningDevices[selectedIndex].EsdOutPath, SigningDevices[selectedIndex].deviceSN);
 			path = Path.Combine(path, @"edata.txt");
-			var startinfo = new Process();
+			using var startinfo = new Process();
 			startinfo.StartInfo.FileName = "java.exe";
 			// The jar is expected next to the executable; both paths are quoted so spaces survive.
 			startinfo.StartInfo.Arguments = string.Format("-jar \"{0}\" \"{1}\"", Application.StartupPath + @"\syngrid.jar", path);
@@ -581,7 +582,7 @@ namespace ElriLix
 		}
 		private void BackupButton_Click(object sender, EventArgs e)
 		{
-			var fbDialog = new FolderBrowserDialog();
+			using var fbDialog = new FolderBrowserDialog();
 			// The dialog opens on the assembly folder, while the files are read from the
 			// application base directory.
 			fbDialog.SelectedPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -592,8 +593,7 @@ namespace ElriLix
 				files.Add(sourcePath + "ezprocsyn.xml");
 				files.Add(sourcePath + "DataFile.dat");
 				files.Add(sourcePath + "settings.xml");
-				// A missing source file is skipped, and copy errors are swallowed. The success
-				// message depends only on the DocConfigs copy.
+				// A missing source file is skipped; a copy error is shown and ends the backup.
 				foreach (var sourceFile in files)
 				{
 					try
@@ -602,8 +602,10 @@ namespace ElriLix
 							File.Copy(sourceFile,
                                   Path.Combine(fbDialog.SelectedPath, Path.GetFileName(sourceFile)), true);
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						MessageBox.Show(ex.Message, "Backup Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
 					}
 				}
 				try

@@ -867,6 +867,10 @@ namespace ElriLix
                     {
                         MessageBox.Show("Cannot Retrieve Device Info", "Warning", MessageBoxButtons.OK,
                             MessageBoxIcon.Warning);
+                        // As on a failed read: the info tabs stay disabled.
+                        currIndex = -1;
+                        EnableDeviceButtons();
+                        return;
                     }
                     SigningDevices[deviceIndex] = deviceConfig;
                     // A device reporting the serial number PROXY keeps the info tabs disabled.

@@ -70,7 +70,7 @@ namespace PellaRio
             // Read Versions And Sub-Keys And Check/Update If it Is Necessary
             foreach (string skName in rk.GetSubKeyNames())
             {
-                RegistryKey sk = Registry.LocalMachine.OpenSubKey(key + "\\" + skName);
+                using RegistryKey sk = Registry.LocalMachine.OpenSubKey(key + "\\" + skName);
                 string javaKeyValue = null;
                 // A subkey that cannot be opened or has no JavaHome value throws here and is
                 // skipped.
@@ -180,6 +180,7 @@ namespace PellaRio
                 
 
             }
+            rk.Close();
 
             // Shown once after all versions, however many jars were replaced.
             if (PolicyUpdated)
@@ -197,9 +198,8 @@ namespace PellaRio
         {
             try
             {
-                // This constructor asks for read/write access, so a file the process cannot write
-                // also yields null.
-                using (var fileStream = new FileStream(fileLocation, FileMode.Open))
+                // Read access is enough, so a jar the process cannot write is still hashed.
+                using (var fileStream = new FileStream(fileLocation, FileMode.Open, FileAccess.Read))
                 using (var bufferedStream = new BufferedStream(fileStream))
                 using (var sha = new SHA1Managed())
                 {

@@ -585,14 +585,13 @@ namespace PellaRio
 
         /// <summary>
         /// Left-pads the binary text to 8 characters; for example, 5 gives "00000101". Values above
-        /// 255 come back longer than 8. A negative input gives 32 bits, so the pad count is
-        /// negative and new string throws.
+        /// 255 come back longer than 8, and a negative input gives its 32 bits.
         /// </summary>
         public static string ConvertToBits(int i)
         {
             string bits = Convert.ToString(i, 2);
             int length = bits.Length;
-            if (length == 8)
+            if (length >= 8)
             {
                 return bits;
             }
@@ -601,8 +600,8 @@ namespace PellaRio
 
         /// <summary>
         /// Issues the daily Z report after the user confirms. Returns 0 on success or when the user
-        /// declines, -1 when paths are missing, and 6 when the licence is refused. Otherwise it
-        /// returns the DLL error code.
+        /// declines, -1 when paths are missing or an unexpected error stops it, and 6 when the
+        /// licence is refused. Otherwise it returns the DLL error code.
         /// </summary>
         [Obfuscation(Feature = "renaming")]
         public short PrintZReport(DeviceConfig deviceConfig)
@@ -692,7 +691,7 @@ namespace PellaRio
             {
                 Logger.Logger.Log(ex);
                 MessageBox.Show(string.Format("Unexpected error in CybetixFES module.\r\nDetails:\r\n{0}", ex.Message), "CybetixFES - eSignex-A", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return 0;
+                return -1;
             }
         }
 
@@ -742,7 +741,7 @@ namespace PellaRio
             {
                 Logger.Logger.Log(ex);
                 MessageBox.Show(string.Format("Unexpected error in CybetixFES module.\r\nDetails:\r\n{0}", ex.Message), "CybetixFES - eSignex-A", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return 0;
+                return -1;
             }
         }
 
@@ -1273,7 +1272,7 @@ namespace PellaRio
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("header error", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "header error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -1414,14 +1413,14 @@ namespace PellaRio
 
         /// <summary>
         /// Clears the whole 33-byte row first, so a shorter new text leaves no bytes from the old
-        /// one. Text longer than 33 bytes in the default code page makes Array.Copy throw. Exactly
-        /// 33 bytes leaves no NUL terminator.
+        /// one. Text longer than 33 bytes in the default code page is cut to the row. 33 bytes or
+        /// more leave no NUL terminator.
         /// </summary>
         private void SetHeaderLine(int index, string text)
         {
             byte[] textBytes = StrToByteArray(text);
             Array.Clear(sdHeader.strText[index].headerText, 0, sdHeader.strText[index].headerText.Length);
-            Array.Copy(textBytes, 0, sdHeader.strText[index].headerText, 0, textBytes.Length);
+            Array.Copy(textBytes, 0, sdHeader.strText[index].headerText, 0, Math.Min(textBytes.Length, sdHeader.strText[index].headerText.Length));
         }
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace PellaRio
                     profilenode.Add(new XAttribute("id", profile.Id));
                     profilenode.Add(new XAttribute("name", profile.Name ?? string.Empty));
                     profilenode.Add(new XAttribute("proc_doctype", profile.Proc_Doctype));
+                    profilenode.Add(new XAttribute("keyword", profile.Keyword ?? string.Empty));
 
                     if (profile.eLines != null)
                     {
@@ -153,6 +154,7 @@ namespace PellaRio
                     temp_docProfile.Id = Convert.ToInt32(profilenode.Attribute("id").Value);
                     temp_docProfile.Name = profilenode.Attribute("name").Value;
                     temp_docProfile.Proc_Doctype = Convert.ToInt32(profilenode.Attribute("proc_doctype").Value);
+                    temp_docProfile.Keyword = (string)profilenode.Attribute("keyword");
                     temp_docProfile.eLines = new List<ELineSpec>();
                     temp_docProfile.DocSpecs = new List<DocSpec>();
                     //load the eline area

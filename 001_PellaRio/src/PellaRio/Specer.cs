@@ -1844,7 +1844,7 @@ namespace PellaRio
                 if (!string.IsNullOrEmpty(CurrentEline.Start_Key) && !string.IsNullOrEmpty(CurrentEline.End_Key))
                 {
                     docTextRichTextBox.SelectionStart = docTextRichTextBox.Text.IndexOf(CurrentEline.Start_Key, StringComparison.Ordinal);
-                    docTextRichTextBox.SelectionLength = docTextRichTextBox.Text.IndexOf(CurrentEline.End_Key, StringComparison.Ordinal);
+                    docTextRichTextBox.SelectionLength = docTextRichTextBox.Text.IndexOf(CurrentEline.End_Key, docTextRichTextBox.SelectionStart, StringComparison.Ordinal) + CurrentEline.End_Key.Length - docTextRichTextBox.SelectionStart;
                 }
                 //rule#2 SelectLine
                 else if (CurrentEline.Eline_Lines <= 1)
