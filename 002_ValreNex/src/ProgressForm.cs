@@ -51,10 +51,11 @@ namespace ValreNex
 			
 			DateTime now = DateTime.Now;
 			double timePassed = now.Subtract(startDate).TotalSeconds;
-			long speed = Convert.ToInt64((bytesReceived / timePassed) / 1024);
+			long speed = timePassed > 0 ? Convert.ToInt64((bytesReceived / timePassed) / 1024) : 0;
 			label2.Text = Math.Truncate(bytesReceived / 1024).ToString() + " / " + Math.Truncate(totalBytes / 1024).ToString() + "kb";
 			label3.Text = speed.ToString() + "kb" + "/sec";
-			progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
+			// Without a content length the size is -1 until the last event, and the bar waits for it.
+			if (totalBytes > 0) progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
 		}
 		private void createTimer()
 		{
