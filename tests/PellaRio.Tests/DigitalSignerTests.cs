@@ -45,7 +45,7 @@ namespace PellaRio.Tests
             string shownSerial = null;
             var info = new DigitalSigner.DeviceInfo();
             var config = new DigitalSigner.DeviceConfig { iConnectionType = 1, iPort = 5, deviceSN = "***********" };
-            using (new DialogAnswerer(f => { shownSerial = (f as ValidationForm)?.SerialNo; return DialogResult.Cancel; }))
+            using (new DialogAnswerer(f => { shownSerial = ((ValidationForm)f).SerialNo; return DialogResult.Cancel; }))
                 Assert.Equal(1, new DigitalSigner(null).GetDeviceInfo(config, ref info));
             Assert.Equal("NTH10203040", shownSerial);
 
