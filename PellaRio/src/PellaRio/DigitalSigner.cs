@@ -15,9 +15,8 @@ namespace PellaRio
         private string _SerialNo;
         private string _IPaddress;
         private short _ConnectionType;
-        private short _vDateFolderBackup;
+        private short _FDateFolderBackup;
         private ushort _Port;
-        private object parent;
         private SIGNDEVICE _device;
         private SDHEADER sdHeader;
         private SDTIME sdTime;
@@ -35,10 +34,8 @@ namespace PellaRio
         public const ushort SDTYPE_SERIAL = 1;
         public const ushort SDTYPE_ETHERNET = 2;
         public const ushort SDTYPE_PROXY = 3;
-        private Totals totals;
         private SerialPort portToClaim;
         private bool _connStatus;
-        internal bool bbClaimPort;
         private int _NumOfRetries;
         private int _RetryTimeOut;
 
@@ -306,7 +303,6 @@ namespace PellaRio
         public DigitalSigner(object parentWin)
         {
             validForm = new ValidationForm();
-            parent = parentWin;
             int language = 0;
             if (settings.LangCulture == "el")
             {
@@ -407,7 +403,6 @@ namespace PellaRio
         /// </summary>
         private void SelectDevice()
         {
-            uint address;
             switch (ConnectionType)
             {
                 case 1:
@@ -416,13 +411,11 @@ namespace PellaRio
                     break;
                 case 2:
                     _device.Conn.iType = 2;
-                    address = inet_addr((IPaddress + "\0").ToCharArray());
-                    _device.Conn.dwIp = address;
+                    _device.Conn.dwIp = inet_addr((IPaddress + "\0").ToCharArray());
                     break;
                 case 3:
                     _device.Conn.iType = 3;
-                    address = inet_addr((IPaddress + "\0").ToCharArray());
-                    _device.Conn.dwIp = address;
+                    _device.Conn.dwIp = inet_addr((IPaddress + "\0").ToCharArray());
                     break;
             }
             // The serial buffer is 12 bytes, matching the native SizeConst, and starts zeroed. A
@@ -447,7 +440,7 @@ namespace PellaRio
         private bool SuspendPortClaim()
         {
             bool claimPort = ClaimPort;
-            if (ConnectionType == 1 && claimPort)
+            if (ConnectionType == SDTYPE_SERIAL && claimPort)
             {
                 ClaimPort = false;
             }
@@ -724,7 +717,7 @@ namespace PellaRio
                         }
                         else
                         {
-                            result = FSL_ReloadZreports(ref _device, _extraZDirPath);
+                            result = FSL_ReloadZreports(ref _device, ExtraZDirPathBytes);
                             if (result == 0)
                             {
                                 ReleaseSelectedDevice(claimPort);
@@ -833,16 +826,14 @@ namespace PellaRio
         /// </summary>
         public string num2ip(uint num)
         {
-            string address = null;
             try
             {
-                address = new IPAddress((long)num).ToString();
+                return new IPAddress(num).ToString();
             }
             catch (Exception)
             {
                 return "failed";
             }
-            return address;
         }
 
         /// <summary>
@@ -1102,11 +1093,7 @@ namespace PellaRio
         {
             get
             {
-                if (portToClaim != null)
-                {
-                    return true;
-                }
-                return false;
+                return portToClaim != null;
             }
             set
             {
@@ -1129,10 +1116,7 @@ namespace PellaRio
             portToClaim = new SerialPort("COM" + port.ToString(), 19200);
             try
             {
-                if (portToClaim != null)
-                {
-                    portToClaim.Open();
-                }
+                portToClaim.Open();
             }
             catch (Exception ex)
             {
@@ -1555,8 +1539,8 @@ namespace PellaRio
 
         public short FDateFolderBackup
         {
-            get { return _vDateFolderBackup; }
-            set { _vDateFolderBackup = value; }
+            get { return _FDateFolderBackup; }
+            set { _FDateFolderBackup = value; }
         }
 
         /// <summary>
@@ -1564,23 +1548,8 @@ namespace PellaRio
         /// </summary>
         public bool VDateFolderBackup
         {
-            get
-            {
-                if (FDateFolderBackup != 1)
-                {
-                    return false;
-                }
-                return true;
-            }
-            set
-            {
-                if (value)
-                {
-                    FDateFolderBackup = 1;
-                    return;
-                }
-                FDateFolderBackup = 0;
-            }
+            get { return FDateFolderBackup == 1; }
+            set { FDateFolderBackup = value ? (short)1 : (short)0; }
         }
 
         public ushort Port
@@ -1592,7 +1561,7 @@ namespace PellaRio
         /// <summary>
         /// Null rather than an empty array when no extra Z folder is set.
         /// </summary>
-        private byte[] _extraZDirPath
+        private byte[] ExtraZDirPathBytes
         {
             get
             {
@@ -1715,7 +1684,7 @@ namespace PellaRio
                 {
                     state = "DEMO";
                 }
-                string location = iConnectionType == 1 ? "COM" + iPort.ToString() : strIPAdrress;
+                string location = iConnectionType == SDTYPE_SERIAL ? "COM" + iPort.ToString() : strIPAdrress;
                 return string.Format("{0} @ {1} ({2})", deviceSN, location, state);
             }
         }
