@@ -627,7 +627,7 @@ namespace PellaRio
             this.helpProvider1.SetShowHelp(this.defaultFieldscomboBox, ((bool)(resources.GetObject("defaultFieldscomboBox.ShowHelp"))));
             this.toolTip1.SetToolTip(this.defaultFieldscomboBox, resources.GetString("defaultFieldscomboBox.ToolTip"));
             this.defaultFieldscomboBox.SelectedIndexChanged += new System.EventHandler(this.defaultFieldscomboBox_SelectedIndexChanged);
-            this.defaultFieldscomboBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.comboBox1_MouseWheel);
+            this.defaultFieldscomboBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.defaultFieldscomboBox_MouseWheel);
             // 
             // fieldDatalabel
             // 
@@ -1536,7 +1536,7 @@ namespace PellaRio
             this.Name = "Specer";
             this.helpProvider1.SetShowHelp(this, ((bool)(resources.GetObject("$this.ShowHelp"))));
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Specer_FormClosing);
-            this.Load += new System.EventHandler(this.Specer2_Load);
+            this.Load += new System.EventHandler(this.Specer_Load);
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.ResumeLayout(false);
             this.toolStripContainer1.PerformLayout();

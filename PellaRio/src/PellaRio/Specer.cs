@@ -63,12 +63,10 @@ namespace PellaRio
         {
             UseDefaultCulture, UseSavedCulture, ShowDialog
         }
-        private enumStartupMode StartupMode;
         private enum enumCultureMatch
         {
             None = 0, Language = 1, Neutral = 2, Region = 3
         }
-        private CultureInfo SelectedCulture;
         private bool DiscardChanges;
         public string initDir;
         public string configsDir;
@@ -190,7 +188,7 @@ namespace PellaRio
 
         /// <summary>
         /// A missing DocTypes.xml or Fields_Default_All.xml is reported and marked as a failure;
-        /// Specer2_Load then exits when either list is empty. A missing Doc_Specs.xml only starts a
+        /// Specer_Load then exits when either list is empty. A missing Doc_Specs.xml only starts a
         /// blank configuration. Any exception is shown, and the form continues with whatever had
         /// loaded.
         /// </summary>
@@ -226,9 +224,9 @@ namespace PellaRio
                     // Index 0 of defaultFields is the "No Selection" placeholder.
                     // PopUp_Field_Selector relies on it when it removes the first item before
                     // showing the list.
-                    var x = new DefaultField();
-                    x.Name = "No Selection";
-                    defaultFields.Add(x);
+                    var noSelection = new DefaultField();
+                    noSelection.Name = "No Selection";
+                    defaultFields.Add(noSelection);
                     defaultFields.AddRange(d.LoadFromXml(defaultFieldsPath));
                 }
                 else
@@ -272,8 +270,8 @@ namespace PellaRio
             {
                 if (File.Exists(filepath))
                 {
-                    string docTypesPathBak = filepath + ".bak";
-                    File.Copy(filepath, docTypesPathBak, true);
+                    string backupPath = filepath + ".bak";
+                    File.Copy(filepath, backupPath, true);
                 }
             }
             catch (Exception er)
@@ -469,21 +467,20 @@ namespace PellaRio
                 selecttype.ShowDialog();
 
                 var sel = selecttype.GetResult();
-                var position = 0;
-                position = selecttype.GetPosition();
+                var position = selecttype.GetPosition();
                 selecttype.Dispose();
                 Enabled = true;
                 if (sel != null)
                 {
-                    ELineSpec eLine = new ELineSpec();
-                    eLine.Id = position;
+                    ELineSpec newEline = new ELineSpec();
+                    newEline.Id = position;
                     // A new eline matches doc types by Id (attribute 1), reads the type from piece
                     // 5 and uses ";" as its delimiter.
-                    eLine.Doctypes_Attrib = 1;
-                    eLine.Doctype_Field = 5;
-                    eLine.Delim_Occurs = 0;
-                    eLine.ELine_Delim = ";";
-                    eLine.eFields = new List<eField>();
+                    newEline.Doctypes_Attrib = 1;
+                    newEline.Doctype_Field = 5;
+                    newEline.Delim_Occurs = 0;
+                    newEline.ELine_Delim = ";";
+                    newEline.eFields = new List<eField>();
                     // Fields are taken from eline 1 of profile 0 as new eField objects, so
                     // later edits do not change the source eline.
                     if (CurrentProfile.Id != 0) 
@@ -503,12 +500,12 @@ namespace PellaRio
                                             ff.Name = ef.Name;
                                             ff.Pattern = ef.Pattern;
                                             ff.eLine_Field = ef.eLine_Field;
-                                            eLine.eFields.Add(ff);
+                                            newEline.eFields.Add(ff);
                                         }
                                         // Keeps Delim_Occurs equal to the field count minus 1,
                                         // which ValidateProfiles requires; 24 copied fields give
                                         // 23.
-                                        eLine.Delim_Occurs = eLine.eFields.Count - 1;
+                                        newEline.Delim_Occurs = newEline.eFields.Count - 1;
                                         break;
                                     }
                                 }
@@ -532,19 +529,19 @@ namespace PellaRio
                                         ff.Name = ef.Name;
                                         ff.Pattern = ef.Pattern;
                                         ff.eLine_Field = ef.eLine_Field;
-                                        eLine.eFields.Add(ff);
+                                        newEline.eFields.Add(ff);
                                     }
-                                    eLine.Delim_Occurs = eLine.eFields.Count - 1;
+                                    newEline.Delim_Occurs = newEline.eFields.Count - 1;
                                     break;
                                 }
                             }
                         }
                     }
-                    eLinesBindingSource.Add(eLine);
+                    eLinesBindingSource.Add(newEline);
                     // Mono raises no CurrentChanged when a list goes from empty to one item; the
                     // reset raises it, so the eline's fields are listed.
                     eLinesBindingSource.ResetBindings(false);
-                    eLinesComboBox.SelectedItem = eLine;
+                    eLinesComboBox.SelectedItem = newEline;
                 }
             }
             catch (Exception gr)
@@ -622,8 +619,7 @@ namespace PellaRio
 
         private void docTextRichTextBox_TextChanged(object sender, EventArgs e)
         {
-            bool Visiblelabel = (docTextRichTextBox.TextLength == 0);
-            docTextLabel.Visible = Visiblelabel;
+            docTextLabel.Visible = docTextRichTextBox.TextLength == 0;
         }
 
         /// <summary>
@@ -643,7 +639,7 @@ namespace PellaRio
                 }
 
                 DocProfile dp = new DocProfile();
-                int id = 0;
+                int id;
                 int.TryParse(ReID_textBox.Text, out id);
                 if (id == 0)
                 {
@@ -731,7 +727,7 @@ namespace PellaRio
                     // The label turns red when either check returns 1; the default colour was
                     // restored just above, so an old mark does not carry over.
                     if (Validate_Eline_Fields)
-                        if (0 + checkFieldsDataType(CurrenteField, fieldDatalabel.Text, fieldDatalabel) +
+                        if (checkFieldsDataType(CurrenteField, fieldDatalabel.Text, fieldDatalabel) +
                             checkFieldsLength(CurrenteField, fieldDatalabel.Text, fieldDatalabel) > 0)
                             fieldDatalabel.BackColor = Color.Red;
                 }
@@ -817,8 +813,8 @@ namespace PellaRio
 
             var lines = alltext.Split('\n');
             eLine = string.Empty;
-            int delimCount = 0;
-            string[] linesOfEline = null;
+            int delimCount;
+            string[] linesOfEline;
 
             //check marker rule
             if (!String.IsNullOrEmpty(CurrentEline.Start_Key) && !string.IsNullOrEmpty(CurrentEline.End_Key))
@@ -1008,7 +1004,7 @@ namespace PellaRio
                 n = elineList.Count - 1;
                 foreach(string el in elineList)
                 {
-                    n += el.Count();
+                    n += el.Length;
                 }
             }
             CurrentEline.MaxLength = n;
@@ -1244,16 +1240,12 @@ namespace PellaRio
 
             if (!string.IsNullOrEmpty(newTag))
             {
-                var newKeyPos = new Point(-1, -1);
-                var oldTagPosition = new Point(-1, -1);
-                var oldKeyPosition = new Point(-1, -1);
-
                 //Fetch old Position
-                oldTagPosition = GetTagPosition(CurrentSpecField.Tag, docTextRichTextBox);
-                oldKeyPosition = new Point(CurrentSpecField.X, CurrentSpecField.Y);
+                var oldTagPosition = GetTagPosition(CurrentSpecField.Tag, docTextRichTextBox);
+                var oldKeyPosition = new Point(CurrentSpecField.X, CurrentSpecField.Y);
 
                 //1st Use old tag for Absolute Coord Calc
-                newKeyPos = GetAbsolutePosition(oldTagPosition, oldKeyPosition);
+                var newKeyPos = GetAbsolutePosition(oldTagPosition, oldKeyPosition);
 
                 //Set New Absolute Coords
                 CurrentSpecField.X = newKeyPos.X;
@@ -1367,10 +1359,10 @@ namespace PellaRio
             {
                 CurrentSpecField.X = docTextRichTextBox.SelectionStart - docTextRichTextBox.GetFirstCharIndexOfCurrentLine();
                 CurrentSpecField.Y = (docTextRichTextBox.GetLineFromCharIndex(docTextRichTextBox.GetFirstCharIndexOfCurrentLine()) + 1);
-                Point Update = GetRelatedPosition(GetTagPosition(CurrentSpecField.Tag, docTextRichTextBox),
+                Point relative = GetRelatedPosition(GetTagPosition(CurrentSpecField.Tag, docTextRichTextBox),
                     new Point(CurrentSpecField.X, CurrentSpecField.Y));
-                CurrentSpecField.X = Update.X;
-                CurrentSpecField.Y = Update.Y;
+                CurrentSpecField.X = relative.X;
+                CurrentSpecField.Y = relative.Y;
                 CurrentSpecField.Length = docTextRichTextBox.SelectionLength;
                 // Mono refreshes neither the boxes nor the selected value on ResetCurrentItem; a
                 // reset does, and the list is pointed back at the field.
@@ -1439,8 +1431,7 @@ namespace PellaRio
                 selecttype.ShowDialog();
 
                 var sel = selecttype.GetResult();
-                var position = 0;
-                position = selecttype.GetPosition();
+                var position = selecttype.GetPosition();
                 selecttype.Dispose();
                 Enabled = true;
                 if (sel != null)
@@ -1510,7 +1501,6 @@ namespace PellaRio
 
         private void addSpecFields(DocSpec field)
         {
-            int pos = 0;
             DocProfile lookin = null;
             foreach (DocProfile p in docProfilesBindingSource)
             {
@@ -1539,7 +1529,6 @@ namespace PellaRio
                 {
                     if (definition.Id != 0)
                     {
-                        pos++;
                         specField temp = new specField();
                         temp.Id = definition.Id;
                         temp.Name = definition.Name;
@@ -1999,7 +1988,7 @@ namespace PellaRio
         /// </summary>
         private void LocateDocumentTypeInSpecs()
         {
-            if (docTextRichTextBox.Text.Count() > 0)
+            if (docTextRichTextBox.Text.Length > 0)
                 if (CurrentDocSpec != null)
                 {
                     if (CurrentDocSpec.specFields.Count > 1)
@@ -2236,7 +2225,7 @@ namespace PellaRio
         /// Swallows the wheel so that scrolling over the position combo cannot silently move a
         /// field to another position.
         /// </summary>
-        private void comboBox1_MouseWheel(object sender, MouseEventArgs e)
+        private void defaultFieldscomboBox_MouseWheel(object sender, MouseEventArgs e)
         {
             ((HandledMouseEventArgs)e).Handled = true;
         }
@@ -2339,13 +2328,13 @@ namespace PellaRio
 
                     // Each config file is copied on its own, so one file that fails does not stop
                     // the rest.
-                    foreach (string files in Directory.GetFiles(Application.StartupPath + "\\" + "DocConfigs"))
+                    foreach (string sourceFile in Directory.GetFiles(Application.StartupPath + "\\" + "DocConfigs"))
                     {
                         try
                         {
-                            var file = Path.GetFileName(files);
-                            var path = Path.Combine(backup_docConfigDir, file);
-                            File.Copy(files, path, true);
+                            var fileName = Path.GetFileName(sourceFile);
+                            var path = Path.Combine(backup_docConfigDir, fileName);
+                            File.Copy(sourceFile, path, true);
                         }
                         catch (Exception)
                         {
@@ -2471,7 +2460,7 @@ namespace PellaRio
         {
             try
             {
-                var size = 9;
+                int size;
                 int.TryParse(FontSizecomboBox.SelectedItem.ToString(), out size);
                 if (size == 0) size = 9;
                 int len = docTextRichTextBox.SelectionLength;
@@ -2667,7 +2656,7 @@ namespace PellaRio
         /// Exits when doc types or default fields failed to load, because the editor cannot work
         /// without them.
         /// </summary>
-        private void Specer2_Load(object sender, EventArgs e)
+        private void Specer_Load(object sender, EventArgs e)
         {
             if (docTypes.Count == 0 | defaultFields.Count == 0)
             {
