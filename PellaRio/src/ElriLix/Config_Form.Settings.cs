@@ -64,8 +64,6 @@ namespace ElriLix
 
         private void Save_Button_Click(object sender, EventArgs e)
         {
-            var selectedIndex = DeviceList_ListBox.SelectedIndex;
-
             saveAll(false);
             // Set whether or not saveAll actually wrote the settings.
             SaveClicked = true;
@@ -223,8 +221,7 @@ namespace ElriLix
             using (var dialog = new FolderBrowserDialog())
             {
                 int selectedIndex = DeviceList_ListBox.SelectedIndex;
-                // Either replaced by the selected device or abandoned by the return below.
-                DigitalSigner.DeviceConfig selected = new DigitalSigner.DeviceConfig();
+                DigitalSigner.DeviceConfig selected;
                 if (selectedIndex > -1)
                     selected = SigningDevices[selectedIndex];
                 else
@@ -237,9 +234,6 @@ namespace ElriLix
                 {
                     textWorkingPath.Text = dialog.SelectedPath;
                     selected.EsdOutPath = dialog.SelectedPath;
-                    // Writes the edited entry back at the same index so the list holds the chosen
-                    // path.
-                    SigningDevices[selectedIndex] = selected;
                 }
             }
         }//SelectWorkingPath_Click
@@ -254,7 +248,7 @@ namespace ElriLix
             using (var dialog = new FolderBrowserDialog())
             {
                 int selectedIndex = DeviceList_ListBox.SelectedIndex;
-                DigitalSigner.DeviceConfig selected = new DigitalSigner.DeviceConfig();
+                DigitalSigner.DeviceConfig selected;
                 if (selectedIndex > -1)
                     selected = SigningDevices[selectedIndex];
                 else
@@ -267,7 +261,6 @@ namespace ElriLix
                 {
                     textBackupPath.Text = dialog.SelectedPath;
                     selected.EsdBkpPath = dialog.SelectedPath;
-                    SigningDevices[selectedIndex] = selected;
                 }
             }
         }//SelectBackupPath_Click
@@ -521,13 +514,13 @@ namespace ElriLix
 			// D:\Out\SN1\edata.txt.
 			string path = Path.Combine(SigningDevices[selectedIndex].EsdOutPath, SigningDevices[selectedIndex].deviceSN);
 			path = Path.Combine(path, @"edata.txt");
-			using var startinfo = new Process();
-			startinfo.StartInfo.FileName = "java.exe";
+			using var process = new Process();
+			process.StartInfo.FileName = "java.exe";
 			// The jar is expected next to the executable; both paths are quoted so spaces survive.
-			startinfo.StartInfo.Arguments = string.Format("-jar \"{0}\" \"{1}\"", Application.StartupPath + @"\syngrid.jar", path);
-			startinfo.Start();
+			process.StartInfo.Arguments = string.Format("-jar \"{0}\" \"{1}\"", Application.StartupPath + @"\syngrid.jar", path);
+			process.Start();
 			// This blocks the form until java exits.
-			startinfo.WaitForExit();
+			process.WaitForExit();
 		}
 
 		private void ZExtraFolderAdminButton_Click(object sender, EventArgs e)
@@ -695,7 +688,6 @@ namespace ElriLix
 
 		private void RetryMilSecs_TextChanged(object sender, EventArgs e)
 		{
-			string val = settings.MaxRetrySeconds;
 			int num;
 
 			// Any text that is not an integer, including an empty box, reverts to the stored
@@ -706,7 +698,6 @@ namespace ElriLix
 
 		private void RetryMaxSecs_TextChanged(object sender, EventArgs e)
 		{
-			string val = settings.MaxRetrySeconds;
 			int num;
 
 			if (!int.TryParse(RetryMaxSecs.Text, out num))

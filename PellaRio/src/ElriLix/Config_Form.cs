@@ -685,12 +685,12 @@ namespace ElriLix
         /// </summary>
         private void AddDevice_Button_Click(object sender, EventArgs e)
         {
-            using (DeviceConfig_Form Form = new DeviceConfig_Form())
+            using (DeviceConfig_Form form = new DeviceConfig_Form())
             {
-                Form.digitalSigner = digitalSigner;
-                if (Form.ShowDialog(this) == DialogResult.OK)
+                form.digitalSigner = digitalSigner;
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    SigningDevices.Add(Form.DeviceConfig);
+                    SigningDevices.Add(form.DeviceConfig);
                     RefreshDeviceList();
                 }
             }
@@ -740,14 +740,14 @@ namespace ElriLix
 
             if (deviceIndex > -1)
             {
-                using (DeviceConfig_Form Form = new DeviceConfig_Form())
+                using (DeviceConfig_Form form = new DeviceConfig_Form())
                 {
-                    Form.digitalSigner = digitalSigner;
-                    Form.DeviceConfig = SigningDevices[deviceIndex];
-                    if (Form.ShowDialog(this) == DialogResult.OK)
+                    form.digitalSigner = digitalSigner;
+                    form.DeviceConfig = SigningDevices[deviceIndex];
+                    if (form.ShowDialog(this) == DialogResult.OK)
                     {
 
-                        SigningDevices[deviceIndex] = Form.DeviceConfig;
+                        SigningDevices[deviceIndex] = form.DeviceConfig;
 
                         RefreshDeviceList();
                     }
@@ -797,7 +797,6 @@ namespace ElriLix
             {
 
                 PellaRio.DigitalSigner.DeviceConfig deviceConfig = SigningDevices[i];
-                SigningDevices[i] = deviceConfig;
 
                 // A device with an empty serial number is listed as DeviceError so the entry still
                 // has readable text.
@@ -841,18 +840,18 @@ namespace ElriLix
                     ZRestoredZsTextBox.Text = deviceConfig.ZRestoredZs.ToString();
                     textWorkingPath.Text = deviceConfig.EsdOutPath;
                     // The backup option shows as on only when a backup path is stored.
-                    bakSaveCheckBox.Checked = (!string.IsNullOrEmpty(deviceConfig.EsdBkpPath)) ? true : false;
+                    bakSaveCheckBox.Checked = !string.IsNullOrEmpty(deviceConfig.EsdBkpPath);
                     textBackupPath.Text = deviceConfig.EsdBkpPath;
                     DateFolderBackup.Checked = deviceConfig.BkpDate;
                     DateFolderWork.Checked = deviceConfig.WrkDate;
 
                     zExtraDirPathTextBox.Text = deviceConfig.ExtraZDirPath;
 
-                    PellaRio.DigitalSigner.DeviceInfo NewDeviceInfo = new PellaRio.DigitalSigner.DeviceInfo();
+                    PellaRio.DigitalSigner.DeviceInfo newDeviceInfo = new PellaRio.DigitalSigner.DeviceInfo();
                     
                     // A nonzero result means failure. Resetting currIndex lets the user reselect
                     // the same entry to retry.
-                    if (digitalSigner.GetDeviceInfo(deviceConfig, ref NewDeviceInfo) != 0)
+                    if (digitalSigner.GetDeviceInfo(deviceConfig, ref newDeviceInfo) != 0)
                     {
                         currIndex = -1;
                         EnableDeviceButtons();
@@ -861,7 +860,7 @@ namespace ElriLix
 
                     try
                     {
-                        DeviceInfo = NewDeviceInfo;
+                        DeviceInfo = newDeviceInfo;
                     }
                     catch
                     {
@@ -872,7 +871,6 @@ namespace ElriLix
                         EnableDeviceButtons();
                         return;
                     }
-                    SigningDevices[deviceIndex] = deviceConfig;
                     // A device reporting the serial number PROXY keeps the info tabs disabled.
                     if (DeviceInfo.esmSerialNum != "PROXY")
                     {

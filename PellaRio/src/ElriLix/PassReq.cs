@@ -142,8 +142,8 @@ namespace ElriLix
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is Enter, so Enter runs the same check as the OK button.
-            if (e.KeyValue == 13)
+            // Enter runs the same check as the OK button.
+            if (e.KeyCode == Keys.Enter)
                 this.buttonOK_Click(sender, e);
         }
 
