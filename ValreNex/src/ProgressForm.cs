@@ -45,8 +45,8 @@ namespace ValreNex
 		private void Client_DownloadProgressChanged(object sender,DownloadProgressChangedEventArgs e)
 		{
 			checkTimerValidate();
-			double bytesReceived = double.Parse(e.BytesReceived.ToString());
-			double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+			double bytesReceived = e.BytesReceived;
+			double totalBytes = e.TotalBytesToReceive;
 			double percentage = bytesReceived / totalBytes * 100;
 			
 			DateTime now = DateTime.Now;
@@ -55,7 +55,7 @@ namespace ValreNex
 			label2.Text = Math.Truncate(bytesReceived / 1024).ToString() + " / " + Math.Truncate(totalBytes / 1024).ToString() + "kb";
 			label3.Text = speed.ToString() + "kb" + "/sec";
 			// Without a content length the size is -1 until the last event, and the bar waits for it.
-			if (totalBytes > 0) progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
+			if (totalBytes > 0) progressBar1.Value = (int)percentage;
 		}
 		private void createTimer()
 		{

@@ -23,7 +23,6 @@ namespace ValreNex
 
 
 		public XmlNodeList Versions;
-			private ProgressForm pform;
 			public WelmeLia(){}
 			public int GetXML()
 			{
@@ -59,21 +58,18 @@ namespace ValreNex
 			}
 			public int CompareXML(string AppName,string thisver,bool download,bool report,bool replace)
 			{
-				int XML;
-				WelmeLia WelmeLia = new WelmeLia();
-				XML = WelmeLia.GetXML();
-				if (XML == 0){return -4;}
+				WelmeLia updater = new WelmeLia();
+				if (updater.GetXML() == 0){return -4;}
 				
 				try
 				{
-					foreach (XmlNode node in WelmeLia.Versions)
+					foreach (XmlNode node in updater.Versions)
 					{
 						if (node.HasChildNodes)
 						{
 							foreach(XmlNode child in node)
 							{
-								XmlAttributeCollection attributes;
-								attributes = child.Attributes;
+								XmlAttributeCollection attributes = child.Attributes;
 								string appname = attributes["name"].Value;
 								if (appname == AppName)
 								{
@@ -97,13 +93,13 @@ namespace ValreNex
 												{
 													Uri filepath = new Uri(DefaultPath);
 													string filename = Path.GetFileName(filepath.LocalPath);
-													int dres = WelmeLia.GrabFile(filepath,filename);
+													int dres = updater.GrabFile(filepath,filename);
 													if (dres == 1)
 													{
 														if (replace)
 														{
-														string chooost = "/C choice /C Y /N /D Y /T 3 & Del \"" + Application.ExecutablePath + "\" & rename \"" + Application.StartupPath + "\\" + filename + "\" \"" + Path.GetFileName(Application.ExecutablePath) + "\"";
-														Process.Start("cmd.exe",chooost);
+														string arguments = "/C choice /C Y /N /D Y /T 3 & Del \"" + Application.ExecutablePath + "\" & rename \"" + Application.StartupPath + "\\" + filename + "\" \"" + Path.GetFileName(Application.ExecutablePath) + "\"";
+														Process.Start("cmd.exe",arguments);
 														}
 														else
 														{
