@@ -28,9 +28,6 @@ namespace PellaRio
             string key = @"SOFTWARE\JavaSoft\Java Runtime Environment";
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(key);
 
-            // Get Java Home Env Var Value - Not Used Right Now
-            string JAVA_HOME_Path = Environment.GetEnvironmentVariable("JAVA_HOME"); // Не се използва в момента
-
             // Test Whether The Java Is Installed - If Not - Install It
             if (rk == null)
             {
@@ -94,19 +91,19 @@ namespace PellaRio
                     {
                         // Only the names 1.7, 1.7.0, 1.6 and 1.6.0 reach a case. Other subkey
                         // names fall through the switch.
-                        string correct = skName;
+                        string version = skName;
                         if (skName == "1.7.0")
                         {
-                            correct = "1.7";
+                            version = "1.7";
                         }
                         if (skName == "1.6.0")
                         {
-                            correct = "1.6";
+                            version = "1.6";
                         }
-                        switch (correct)
+                        switch (version)
                         {
                             case "1.7":
-                                Jversion = correct;
+                                Jversion = version;
                                 IsSupported = true;
                                 if (File.Exists(javaLocalPolicy)) // Check If Java Is Installed
                                 {
@@ -137,10 +134,8 @@ namespace PellaRio
                                 }
                                 break;
                             case "1.6":
-                                Jversion = correct;
+                                Jversion = version;
                                 IsSupported = true;
-                                getSHAhash(baseDir + @"\JRE\1.6\US_export_policy.jar");
-                                getSHAhash(baseDir + @"\JRE\1.6\local_policy.jar");
                                 if (File.Exists(javaLocalPolicy)) // Check If Java Is Installed
                                 {
                                     if (File.Exists(baseDir + @"\JRE\1.6\local_policy.jar"))

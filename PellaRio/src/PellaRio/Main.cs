@@ -270,8 +270,6 @@ namespace PellaRio
             {
                 string strId;
                 string streLine;
-                strId = "0";
-                streLine = "0";
 
                 if (Id.ToString().Length == 1)
                 {

@@ -31,17 +31,17 @@ namespace PellaRio {
         /// falls back to the caller's default.
         /// </summary>
         public static string ml_string(int StringID, string Text) {
-            string ss = StringID.ToString();
+            string idText = StringID.ToString();
             // Pads only one-digit IDs to two digits, so ID 7 becomes key "_07" while 12 stays
             // "_12"; this matches the MultiLang property names, which run from _01 to _51. A
             // negative one-digit ID such as -5 gives "-5", which has length two and is left
             // unpadded.
             if (StringID.ToString().Length == 1) {
-                ss = "0" + ss;
+                idText = "0" + idText;
             }
             // Uses the thread's current UI culture, because no culture is passed here;
             // MultiLang.Culture has no effect on lookups made through ml.
-            string s = ResMgr.GetString("_" + ss);
+            string s = ResMgr.GetString("_" + idText);
             // An empty resource value is treated the same as a missing one, so a translation that
             // is present but blank is never shown.
             if (string.IsNullOrEmpty(s)) {
