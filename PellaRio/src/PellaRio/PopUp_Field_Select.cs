@@ -57,7 +57,7 @@ namespace PellaRio
                 // throws, which is reported as -1.
                 return (int)this.PoSbindingSource.Current;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return -1;
             }
