@@ -181,7 +181,7 @@ namespace PellaRio.Tests
                 Get<TextBox>(form, "textWorkingPath").Text = temp;
                 Click(form, "adminWorkPathButton_Click");
                 string log = Path.Combine(temp, "pellario-standins.log");
-                for (int i = 0; i < 50 && !File.Exists(log); i++)
+                for (int i = 0; i < 50 && !(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")); i++)
                     System.Threading.Thread.Sleep(100);
                 Assert.Contains("explorer \"" + temp + "\"", File.ReadAllText(log));
             }
